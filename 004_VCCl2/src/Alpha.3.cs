@@ -6,7 +6,6 @@ namespace VCCl2
     using System;
     using System.Deployment.Application;
     using System.Windows.Forms;
-    using VCCl2.Properties;
     public partial class Alpha : Form
     {
         #region FSX

@@ -11,41 +11,20 @@ namespace VCCl2
 {
     public partial class Alpha : System.Windows.Forms.Form
     {
-        #region Variables
-
-        #region FS_User_Structures
-        #region Enumerations
-        /// <summary>
-        /// These enum values serve as the numeric IDs that tie the registered data definition and
-        /// the request to their replies.
-        /// </summary>
-        enum DEFINITIONS
-        {
-            Struct1,
-        }
-
-        enum DATA_REQUESTS
-        {
-            REQUEST_1,
-        };
-        #endregion
-        #endregion
-        #endregion
-
         #region Events
 
         #region Simconnect_Events
         private void simconnect_OnRecvEvent(SimConnect sender, SIMCONNECT_RECV_EVENT data)
         {
             try {
-                // Only SimStart and Paused are handled here. Other event IDs are ignored.
+                // Only SIMSTATUS and PAUSE are handled here. Other event IDs are ignored.
                 switch (data.uEventID)
                 {
-                    case (uint)EVENTS.SimStart:
+                    case (uint)EVENTS.SIMSTATUS:
                         // dwData carries the event's value, which is stored as the status flag.
                         intSIMSTATUS = Convert.ToInt32(data.dwData);
                         break;
-                    case (uint)EVENTS.Paused:
+                    case (uint)EVENTS.PAUSE:
                         intPAUSE = Convert.ToInt32(data.dwData);
                         break;
                 }
@@ -76,6 +55,8 @@ namespace VCCl2
             // Any SimConnect exception marks the link as down, but the session object is kept.
             bolConnect = false;
             GlobalVariables.strLog = GlobalVariables.strLog + Convert.ToString(System.DateTime.Now) + "  [INFO] [190] Simconnect exception.  " + data.dwException + System.Environment.NewLine;
+            // Game1 shows this text on its error panel.
+            strErrorText = "Simconnect exception.  " + data.dwException;
         }
 
         private void simconnect_OnRecvSimobjectDataBytype(SimConnect sender, SIMCONNECT_RECV_SIMOBJECT_DATA_BYTYPE data)

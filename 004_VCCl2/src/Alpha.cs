@@ -16,20 +16,12 @@ using DevComponents.DotNetBar.Rendering;
 // SimConnect
 using Microsoft.FlightSimulator.SimConnect;
 
-// Custom Classes
-using VCCl2.Data;
 #endregion
 
 namespace VCCl2
 {
     public partial class Alpha : Form
     {
-        #region Controls
-        public PictureBox picSurface;
-        private System.Windows.Forms.Timer tmrStart;
-        private IContainer components = null;
-        #endregion
-
         #region Private Variables
         /// <summary>
         /// WM_USER (0x0400) plus 2. This is the window message id that SimConnect would post to

@@ -8,7 +8,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
 using System.Data;
-using VCCLGame;
 
 using VCCl2Graphics;
 

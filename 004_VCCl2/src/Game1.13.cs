@@ -10,7 +10,6 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using VCCl2Data.dtaVCC;
 
 namespace VCCl2
 {

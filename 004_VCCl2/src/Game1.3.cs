@@ -675,7 +675,7 @@ namespace VCCl2
                     recRPM2DigitalDisplayPosition3 = GetDigital(strRPM2Temp.Substring(2, 2), 14, 18);
                 }
             }
-            catch (Exception ex) { GlobalVariables.strLog += DateTime.Now + "  [ERROR] [540] Update RMI.  " + ex.Message + System.Environment.NewLine; }
+            catch (Exception ex) { GlobalVariables.strLog += DateTime.Now + "  [ERROR] [540] Update RPM.  " + ex.Message + System.Environment.NewLine; }
         }
     }
 }

@@ -9,7 +9,6 @@ using Microsoft.FlightSimulator.SimConnect;
 using DevComponents.DotNetBar;
 
 using VCCShared;
-using VCCShared.GraphicsSet;
 
 using System.Data.OleDb;
 

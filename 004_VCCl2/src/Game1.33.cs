@@ -9,8 +9,6 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using VCCData;
-using VCCGraphics2;
 
 namespace VCCl2
 {

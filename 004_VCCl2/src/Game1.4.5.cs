@@ -10,11 +10,9 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.FlightSimulator.SimConnect;
 using VCCl2Data;
 using VCCl2Graphics;
-using SELBETIXShared;
 using System.Deployment;
-using DevComponents.DotNetBar2;
 
-namespace GarraVo
+namespace VCCl2
 {
     public partial class Game1 : Microsoft.Xna.Framework.Game
     {

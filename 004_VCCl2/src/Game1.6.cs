@@ -8,7 +8,6 @@ using Microsoft.Xna.Framework.Input;
 using System.Xml.Serialization;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using VCCl2.SimConnectd;
 using Microsoft.FlightSimulator.SimConnect;
 using VCCShared;
 using VCCl2Data;

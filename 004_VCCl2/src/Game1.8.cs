@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using VCCl2.Data;
 using System.Data;
 using System.Deployment.Application;
 

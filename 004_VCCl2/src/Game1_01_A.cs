@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Threading;
 using System.Xml.Serialization;
-using VCCl2.Properties;
 using VCCShared;
 #endregion
 namespace VCCl2

@@ -58,5 +58,10 @@ namespace VCCl2
         /// </summary>
         public static string strVersion = "";
 
+        /// <summary>
+        /// Key ids the input panels queue in dtaSendData; Alpha.FSXDataSend sends 1/2 as KOHLSMAN_DEC/INC,
+        /// 5/6 as GYRO_DRIFT_DEC/INC and 7/8 as HEADING_BUG_DEC/INC, and drops 3/4 (the trim moves locally).
+        /// </summary>
+        public enum KEYPRESSID { KOHNSITAlt1InHgDKNOB = 1, KOHNSITAlt1InHgIKNOB, ELEVATOR_TRIM_DOWN, ELEVATOR_TRIM_UP, GYRO_DRIFT_DEC, GYRO_DRIFT_INC, KOHANDheadingBUGDec, KOHANDheadingBUGInc }
     }
 }

@@ -24,6 +24,7 @@ namespace VCC.Tests
         public void Dispose()
         {
             MessageBoxEx.Answer = null;
+            VCCl1.GlobalVariables.MySplash.Close();
             File.Delete(strSettings);
             Directory.Delete(strFolder, true);
         }
@@ -74,7 +75,7 @@ namespace VCC.Tests
                 var tmrAnswer = new Timer { Interval = 200 };
                 tmrAnswer.Tick += (s, e) =>
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
                     if (dialog == null) return;
                     tmrAnswer.Stop();
                     fbdLauncher.SelectedPath = strOther;
@@ -103,13 +104,13 @@ namespace VCC.Tests
                 for (int i = 0; i < 100 && viewer == null; i++)
                 {
                     System.Threading.Thread.Sleep(100);
-                    viewer = Process.GetProcesses().FirstOrDefault(p => CommandLine(p).Contains(Path.Combine(Application.StartupPath, "VCCl2.exe")));
+                    viewer = Process.GetProcesses().FirstOrDefault(p => CommandLine(p).Contains(strProfile));
                 }
                 Assert.NotNull(viewer);
                 string[] strArgs = CommandLine(viewer);
                 viewer.Kill();
-                // One argument after the program: the whole path, although it holds a space.
-                Assert.Equal(strProfile, strArgs[Array.IndexOf(strArgs, Path.Combine(Application.StartupPath, "VCCl2.exe")) + 1]);
+                // The viewer of the launcher's folder, with one argument: the whole path, although it holds a space.
+                Assert.Equal(Path.Combine(Application.StartupPath, "VCCl2.exe"), strArgs[strArgs.Length - 2].Replace('\\', '/'));
                 Assert.Equal(strProfile, strArgs.Last());
                 frm.Close();
             }

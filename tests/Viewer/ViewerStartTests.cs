@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using VCCl2;
+using Xunit;
+
+namespace VCC.Tests
+{
+    public class ViewerStartTests : IDisposable
+    {
+        private readonly string strSample = Path.Combine(Application.StartupPath, "Viewer", "data", "Sample.vcc");
+
+        public ViewerStartTests()
+        {
+            MessageBoxEx.Answer = DialogResult.OK;
+            GlobalVariables.strArg = strSample;
+            GlobalVariables.strLog = "";
+        }
+
+        public void Dispose()
+        {
+            MessageBoxEx.Answer = null;
+        }
+
+        private static object Call(object o, string name) =>
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, null);
+
+        private static int[] ControlIDs(Alpha MyA) =>
+            MyA.dtaControl.Rows.Cast<System.Data.DataRow>().Select(r => (int)r["ControlID"]).ToArray();
+
+        [Fact]
+        public void StartRefusesAtTheGraphicsEditionCheckAfterTheLoadersRan()
+        {
+            // As Main starts it: the form's Load runs the loaders, then the edition checks.
+            Alpha MyA = new Alpha();
+            MyA.Show();
+
+            Assert.False(GlobalVariables.MyAlpha.bolContinueLoad);
+            Assert.Equal("Graphics dll failed verification.  Program will exit.", MessageBoxEx.LastText);
+            Assert.Equal(new[] { 1, 2, 18, 63 }, ControlIDs(MyA));
+            Assert.Equal(3, MyA.dtaPanel.Rows.Count);
+            Assert.True(MyA.dtaScale.Rows.Count > 0 && MyA.dtaControlPanel.Rows.Count > 0 && MyA.dtaControlIndicator.Rows.Count > 0 && MyA.dtaInputRegion.Rows.Count > 0);
+
+            // The start timer would close the form (and exit the application): stop it here.
+            ((Form)MyA.GetType().GetField("frmLoad", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MyA)).Close();
+            MyA.Dispose();
+        }
+
+        [Fact]
+        public void BehindTheCheckTheProfileLoadsAndGame1StartsAndTicks()
+        {
+            Alpha MyA = new Alpha();
+            // The steps of Alpha_Load that fill the tables, in its order, without its edition checks.
+            foreach (string strStep in new[] { "CreateDataTable", "LoadGraphicsXML", "LoadProfileXML", "LoadScaleXML", "LoadControlPanelXML", "LoadControlIndicatorXML", "LoadInputRegionXML" })
+                Call(MyA, strStep);
+
+            Assert.True(MyA.bolContinueLoad);
+            Assert.Equal(new[] { 1, 2, 18, 63 }, ControlIDs(MyA));
+            Assert.Equal(3, MyA.dtaPanel.Select("[Active] = true").Length);
+
+            // As Main runs it, on Alpha's draw surface; the first Tick initializes and loads content.
+            Game1 Game = new Game1(MyA.getDrawSurface());
+            Game.Tick();
+
+            Assert.Contains("[INFO] [360] Load content.", GlobalVariables.strLog);
+            Assert.DoesNotContain("[ERROR]", GlobalVariables.strLog);
+        }
+    }
+}
