@@ -8,7 +8,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using Microsoft.Xna.Framework.Graphics;
-using SELBETIXShared;
+using VCCShared;
 using Point = System.Drawing.Point;
 
 namespace NorleVo
@@ -35,7 +35,7 @@ namespace NorleVo
 
             try
             {
-                using (XmlReader xmlRead = XmlReader.Create(SELBETIXShared.Shared.GetData("Graphics")))
+                using (XmlReader xmlRead = XmlReader.Create(VCCShared.Shared.GetData("Graphics")))
                 {
                     while (xmlRead.Read())
                     {

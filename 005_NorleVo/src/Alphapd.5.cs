@@ -168,9 +168,9 @@ namespace NorleVo
         }
 
         /// <summary>
-        /// On OK the surface and its label take whatever intTargetMonitorSizeWidth and
-        /// intTargetMonitorSizeHeight hold once the dialog has closed. Cancel changes neither the
-        /// size nor the label.
+        /// On OK the surface (at the current zoom, as Zoom_Click sizes it) and its label take whatever
+        /// intTargetMonitorSizeWidth and intTargetMonitorSizeHeight hold once the dialog has closed.
+        /// Cancel changes neither the size nor the label.
         /// </summary>
         private void ShowTargetMonitorSize()
         {
@@ -182,7 +182,7 @@ namespace NorleVo
             targetMonitorSize = new TargetMonitorSize();
             if (targetMonitorSize.ShowDialog() == DialogResult.OK)
             {
-                picSurface.Size = new Size(intTargetMonitorSizeWidth, intTargetMonitorSizeHeight);
+                picSurface.Size = new Size(Convert.ToInt32(intTargetMonitorSizeWidth * fltZoomScale), Convert.ToInt32(intTargetMonitorSizeHeight * fltZoomScale));
                 litTargetMonitorSize.Text = "Target Monitor Size (Width= " + intTargetMonitorSizeWidth.ToString() +
                                             ", Height = " + intTargetMonitorSizeHeight.ToString() + ")";
             }
@@ -224,7 +224,7 @@ namespace NorleVo
         {
             GlobalVariables.strLog = GlobalVariables.strLog + DateTime.Now + "  [INFO] [550] Bring forward click." +
                                      Environment.NewLine;
-            DataRow[] drSelected = dtaActiveControls.Select("[ControlID] = " + intControlIDProperty, "",
+            DataRow[] drSelected = dtaActiveControls.Select("[ControlID] = " + intControlIDProperty + " And [PanelID] = " + intPanelID, "",
                                                             DataViewRowState.CurrentRows);
             if (drSelected.Length > 0)
             {
@@ -262,7 +262,7 @@ namespace NorleVo
         {
             GlobalVariables.strLog = GlobalVariables.strLog + DateTime.Now + "  [INFO] [560] Send backward click." +
                                      Environment.NewLine;
-            DataRow[] drSelected = dtaActiveControls.Select("[ControlID] = " + intControlIDProperty, "",
+            DataRow[] drSelected = dtaActiveControls.Select("[ControlID] = " + intControlIDProperty + " And [PanelID] = " + intPanelID, "",
                                                             DataViewRowState.CurrentRows);
             if (drSelected.Length > 0)
             {

@@ -9,7 +9,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Storage;
 using ButtonState = Microsoft.Xna.Framework.Input.ButtonState;
 
-using NorleVoGraphics;
+using VCCpdGraphics;
 using System.IO;
 
 namespace NorleVo
@@ -1123,7 +1123,7 @@ namespace NorleVo
             t2dHighLight = Texture2D.FromFile(GraphicsDevice, GFX.GetTexture("HighLight"));
 
 
-            // Load panel tabs background from file (NorleVoGraphics).
+            // Load panel tabs background from file (VCCpdGraphics).
             t2dPanelTabsBackground = Texture2D.FromFile(GraphicsDevice, GFX.GetTexture("PanelTabsBackground"));
             // These fixed textures are loaded outside any try. A failure here is not caught in
             // this method and escapes LoadContent.

@@ -1,5 +1,6 @@
 // Stand-in of DevComponents.DotNetBar.Controls: text box with a custom button, combo box and progress bar on WinForms controls.
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar.Controls
@@ -7,7 +8,7 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>TextBox with a built-in "..." button docked right; its click raises ButtonCustomClick.</summary>
     public class TextBoxX : TextBox
     {
-        private readonly Button btnCustom = new Button { Text = "...", Dock = DockStyle.Right, Width = 24, Visible = false, Cursor = Cursors.Default, TabStop = false, FlatStyle = FlatStyle.Flat, Padding = Padding.Empty };
+        private readonly Button btnCustom = new Button { Text = "...", Dock = DockStyle.Right, Width = 24, Visible = false, Cursor = Cursors.Default, TabStop = false, Font = new Font(SystemFonts.DefaultFont.FontFamily, 6f) };
 
         public TextBoxX()
         {
