@@ -21,11 +21,7 @@ namespace DevComponents.AdvTree
         public Image Image { get; set; }
         public bool DragDropEnabled { get; set; }
 
-        public bool Expanded
-        {
-            get { return IsExpanded; }
-            set { if (value) Expand(); else Collapse(); }
-        }
+        public bool Expanded { set { if (value) Expand(); else Collapse(); } }
     }
 
     public class ColumnWidth
@@ -57,7 +53,8 @@ namespace DevComponents.AdvTree
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public List<ColumnHeader> Columns { get; } = new List<ColumnHeader>();
         public bool ColumnsVisible { get; set; }
-        public int ExpandWidth { get; set; }
+        // No expand area: the root nodes are drawn without lines and expand buttons.
+        public int ExpandWidth { set { ShowRootLines = value > 0; } }
         public string LicenseKey { get; set; }
         public NodeConnector NodesConnector { get; set; }
         public ElementStyle NodeStyle { get; set; }

@@ -58,7 +58,6 @@ namespace DevComponents.DotNetBar
 
         public int PaddingLeft
         {
-            get { return Padding.Left; }
             set { Padding = new Padding(value, Padding.Top, Padding.Right, Padding.Bottom); }
         }
 
@@ -120,7 +119,6 @@ namespace DevComponents.DotNetBar
 
         public eItemAlignment ItemAlignment
         {
-            get { return Alignment == ToolStripItemAlignment.Right ? eItemAlignment.Far : eItemAlignment.Near; }
             set { Alignment = value == eItemAlignment.Far ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left; }
         }
 

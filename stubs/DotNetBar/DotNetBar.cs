@@ -78,7 +78,6 @@ namespace DevComponents.DotNetBar
     public class ItemStyle
     {
         private readonly Panel pnlOwner;
-        private eBorderType border;
 
         public ItemStyle(Panel owner) { pnlOwner = owner; }
 
@@ -91,8 +90,7 @@ namespace DevComponents.DotNetBar
 
         public eBorderType Border
         {
-            get { return border; }
-            set { border = value; pnlOwner.BorderStyle = value == eBorderType.SingleLine ? BorderStyle.FixedSingle : BorderStyle.None; }
+            set { pnlOwner.BorderStyle = value == eBorderType.SingleLine ? BorderStyle.FixedSingle : BorderStyle.None; }
         }
     }
 
@@ -100,17 +98,12 @@ namespace DevComponents.DotNetBar
     public class InputButtonSettings
     {
         private readonly Control ctlButton;
-        private bool bolVisible;
 
         public InputButtonSettings(Control button) { ctlButton = button; }
 
         public eShortcut Shortcut { get; set; }
 
-        public bool Visible
-        {
-            get { return bolVisible; }
-            set { bolVisible = value; if (ctlButton != null) ctlButton.Visible = value; }
-        }
+        public bool Visible { set { if (ctlButton != null) ctlButton.Visible = value; } }
     }
 
     /// <summary>Item of a combo box; DisplayMember "Text" shows Text.</summary>
@@ -118,8 +111,6 @@ namespace DevComponents.DotNetBar
     {
         public string Text { get; set; }
         public object Tag { get; set; }
-
-        public override string ToString() { return Text; }
     }
 
     #endregion
@@ -143,7 +134,6 @@ namespace DevComponents.DotNetBar
 
         public string Tooltip
         {
-            get { return tipButton == null ? "" : tipButton.GetToolTip(this); }
             set { if (tipButton == null) tipButton = new ToolTip(); tipButton.SetToolTip(this, value); }
         }
     }
@@ -154,7 +144,6 @@ namespace DevComponents.DotNetBar
 
         public int PaddingLeft
         {
-            get { return Padding.Left; }
             set { Padding = new Padding(value, Padding.Top, Padding.Right, Padding.Bottom); }
         }
     }

@@ -21,11 +21,7 @@ namespace DevComponents.Editors
         public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings(null);
         public bool ShowUpDown { get; set; }
 
-        public int MinValue
-        {
-            get { return (int)Minimum; }
-            set { Minimum = value; }
-        }
+        public int MinValue { set { Minimum = value; } }
 
         public new int Value
         {

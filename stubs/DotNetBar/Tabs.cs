@@ -77,7 +77,6 @@ namespace DevComponents.DotNetBar
 
         public int SelectedTabIndex
         {
-            get { return SelectedIndex; }
             set { SelectedIndex = value; RaiseSelectedTabChanged(); }
         }
 

@@ -50,6 +50,25 @@ namespace VCC.Tests
         }
 
         [Fact]
+        public void StartRefusesAProfileOfAnotherEditionAndAMissingArgument()
+        {
+            string strOther = Path.Combine(Path.GetTempPath(), "OtherEdition.vcc");
+            File.WriteAllText(strOther, File.ReadAllText(strSample).Replace("DC3 Airways Edition", "NOVA"));
+            GlobalVariables.strArg = strOther;
+            Alpha MyA = new Alpha();
+            MyA.Show();
+
+            Assert.False(MyA.bolContinueLoad);
+            Assert.StartsWith("Invalid file.  The file you are attempting to open is not valid", MessageBoxEx.LastText);
+            ((Form)MyA.GetType().GetField("frmLoad", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MyA)).Close();
+            MyA.Dispose();
+            File.Delete(strOther);
+
+            typeof(Alpha).Assembly.GetType("VCCl2.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+            Assert.Equal("Launcher argument not present.  ", MessageBoxEx.LastText);
+        }
+
+        [Fact]
         public void BehindTheCheckTheProfileLoadsAndGame1StartsAndTicks()
         {
             Alpha MyA = new Alpha();
