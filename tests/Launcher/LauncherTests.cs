@@ -132,18 +132,20 @@ namespace VCC.Tests
         }
 
         [Fact]
-        public void ExitSavesTheFolderAndWritesTheLog()
+        public void WithoutSettingsListsTheProgramsProfilesFolderAndExitSavesItAndWritesTheLog()
         {
-            SavePath(strFolder);
+            string strDefault = Application.StartupPath + @"\Profiles";
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Profiles"));
             string strLog = Path.Combine(Application.StartupPath, "VCCl1Log.txt");
             File.Delete(strLog);
 
             using (var frm = Start())
             {
+                Assert.Equal(strDefault, Field<DevComponents.DotNetBar.Controls.TextBoxX>(frm, "txtPath").Text);
                 Field<ButtonX>(frm, "btnExit").PerformClick();
             }
 
-            Assert.Contains("<Path>" + strFolder + "</Path>", File.ReadAllText(strSettings));
+            Assert.Contains("<Path>" + strDefault + "</Path>", File.ReadAllText(strSettings));
             Assert.Contains("[INFO] [70] Exit application.", File.ReadAllText(strLog));
         }
     }
