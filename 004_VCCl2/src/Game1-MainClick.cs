@@ -65,8 +65,9 @@ namespace VCCl2
                             int intOldPanel = intStartPanelID;
 
                             intStartPanelID = (int)drPanel[i]["PanelID"];
-                            // The index is stored on every hit, even when ChangePanel is skipped.
-                            intStartPanelIndex = (int)drPanel[i]["Index"];
+                            // The position in drPanel, which ChangePanel and DrawMenu read, is
+                            // stored on every hit, even when ChangePanel is skipped.
+                            intStartPanelIndex = i;
 
                             if (intOldPanel != intStartPanelID) ChangePanel();
 

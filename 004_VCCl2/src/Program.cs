@@ -56,6 +56,8 @@ namespace VCCl2
                         // Run blocks until the game loop ends, and Main then returns.
                         Game.Run();
                     }
+                    // A refused start still runs the form's loop, so tmrStart closes it and the log is written.
+                    else Application.Run(MyA);
                 }
                 catch (Exception ex)
                 {

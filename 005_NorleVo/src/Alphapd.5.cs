@@ -75,6 +75,7 @@ namespace NorleVo
                                       GlobalVariables.strProgramName, MessageBoxButtons.YesNo,
                                       MessageBoxIcon.Exclamation) == DialogResult.No)
                 {
+                    bolDisableMouseClick = false;
                     return;
                 }
                 bolDisableMouseClick = false;
@@ -89,6 +90,9 @@ namespace NorleVo
                 // refers to the deleted row.
                 ControlIDProperty = 0;
                 GetCurrentControls();
+                // The panel's remaining controls are renumbered 1..n, as to-front and to-back do,
+                // so forward and backward find their neighbour at Order +/- 1.
+                for (var i = 0; i < drActiveControls.Length; i++) drActiveControls[i]["Order"] = i + 1;
             }
             else
             {

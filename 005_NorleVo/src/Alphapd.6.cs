@@ -187,8 +187,12 @@ namespace NorleVo
                 if (!OpenProfile(strProfileName))
                 {
                     CreateNewProfile();
+                    // As LaunchNew does: the first tab and its panel, then a redraw.
+                    tbsPanel.SelectedTabIndex = 0;
+                    intPanelID = System.Convert.ToInt32(tbsPanel.SelectedTab.Tag);
                     bolDisableMouseClick = false;
                     GetCurrentControls();
+                    bolPanelChange = true;
                     UpdateDatabase();
                     return;
                 }

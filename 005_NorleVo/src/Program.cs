@@ -61,6 +61,8 @@ namespace NorleVo
 						Game1 myGame1 = new Game1(myAlphaPD.getDrawSurface());
 						myGame1.Run();
 					}
+					// A refused start still runs the form's loop, so tmrStart closes it and the log is written.
+					else Application.Run(myAlphaPD);
 					
                 }
                 catch (Exception ex)

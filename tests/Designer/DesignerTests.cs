@@ -23,19 +23,26 @@ namespace VCC.Tests
         [Fact]
         public void StartStopsAtTheSharedEditionCheckAndASecondDesignerReturnsAtOnce()
         {
+            string strLogFile = Path.Combine(Application.StartupPath, "VCCpdLog.txt");
+            File.Delete(strLogFile);
             MessageBoxEx.Answer = DialogResult.OK;
-            new Splash().Show();
-            var pre = new PreRun();
-            pre.CopyrightCheck();
-            Assert.False(pre.IsRunningCheck());
-            using (var frm = new Alphapd())
+            // As Main starts it: the start timer closes the refused form, whose Application.Exit gets a thread of its own.
+            Exception errRun = null;
+            var thrRun = new System.Threading.Thread(() =>
             {
-                frm.Show();
-                Assert.Equal("Shared dll failed verification.  Program will exit.", MessageBoxEx.LastText);
-                Assert.True(frm.bolExit);
-                Assert.Equal(0, frm.dtaGraphics.Rows.Count);
-            }
+                try { typeof(Alphapd).Assembly.GetType("NorleVo.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] }); }
+                catch (Exception ex) { errRun = ex; }
+            });
+            thrRun.SetApartmentState(System.Threading.ApartmentState.STA);
+            thrRun.Start();
+            thrRun.Join();
             MessageBoxEx.Answer = null;
+            Assert.Null(errRun);
+            Assert.Equal("Shared dll failed verification.  Program will exit.", MessageBoxEx.LastText);
+            Assert.True(GlobalVariables.MyAlphaPD.bolExit);
+            Assert.Equal(0, GlobalVariables.MyAlphaPD.dtaGraphics.Rows.Count);
+            Assert.Contains("[ERROR] [40] Form load.  Shared dll failed verification.", File.ReadAllText(strLogFile));
+            File.Delete(strLogFile);
 
             // This process now counts as the running designer, so one started from its folder returns before any window.
             using (var p = Process.Start(new ProcessStartInfo("mono", Path.Combine(Application.StartupPath, "NorleVo.exe")) { UseShellExecute = false }))
@@ -138,6 +145,16 @@ namespace VCC.Tests
             On(cboName, "SelectionChangeCommitted", EventArgs.Empty);
         }
 
+        // A left click at a surface point, through Game1's frames as the mouse reaches it.
+        private void Click(Point pt)
+        {
+            Cursor.Position = frm.picSurface.PointToScreen(pt);
+            ViewerJobsRig.SetButton(true);
+            game.Tick();
+            ViewerJobsRig.SetButton(false);
+            game.Tick();
+        }
+
         private static string Rows(DataTable t) =>
             string.Join("|", t.Select().Select(r => string.Join(" ", r.ItemArray.Select(v => v is byte[] b ? Convert.ToBase64String(b) : Convert.ToString(v, CultureInfo.InvariantCulture)))));
 
@@ -194,11 +211,17 @@ namespace VCC.Tests
         [InlineData("OtherEdition.vcc", "Invalid file.  The file you are attempting to open is not valid for this version of the Virtual Control Console Panel Designer.")]
         public void RefusesADesignWithABadRowOrOfAnotherEditionAndStartsANewOne(string file, string message)
         {
+            var tbsPanel = Field<TabStrip>(frm, "tbsPanel");
+            tbsPanel.SelectedTabIndex = 1;
             Open(file);
             Assert.Equal(message, MessageBoxEx.LastText);
             Assert.Equal(0, frm.dtaActiveControls.Rows.Count);
             Assert.Equal("Panel 1", Tabs()[0].Text);
             Assert.Equal("Virtual Control Console Panel Designer: SolvoDor Edition", frm.Text);
+            // The new design shows its first panel, and a control added goes there.
+            Assert.Same(tbsPanel.Tabs[0], tbsPanel.SelectedTab);
+            Add(13);
+            Assert.Equal(1, (int)frm.dtaActiveControls.Rows[0]["PanelID"]);
         }
 
         [Fact]
@@ -290,6 +313,17 @@ namespace VCC.Tests
             Assert.Equal("1:13=2 1:14=1 1:15=3 2:13=1", Orders());
             Do("SendToBack_Click");
             Assert.Equal("1:13=1 1:14=2 1:15=3 2:13=1", Orders());
+
+            // A delete leaves the panel's orders without a gap, so the neighbour is still found.
+            Pick("Voltmeter");
+            MessageBoxEx.Answer = DialogResult.Yes;
+            Do("bitDeleteControl_Click");
+            Assert.Equal("1:13=1 1:15=2 2:13=1", Orders());
+            Pick("Ammeter");
+            Do("BringForward_Click");
+            Assert.Equal("1:13=2 1:15=1 2:13=1", Orders());
+            Do("SendBackward_Click");
+            Assert.Equal("1:13=1 1:15=2 2:13=1", Orders());
         }
 
         [Fact]
@@ -300,6 +334,11 @@ namespace VCC.Tests
             Do("bitDeleteControl_Click");
             Assert.Equal("Delete control 'Ammeter'?", MessageBoxEx.LastText);
             Assert.Equal(1, frm.dtaActiveControls.Rows.Count);
+            // The surface still takes clicks: one on empty space deselects, one on the control selects it.
+            Click(new Point(300, 300));
+            Assert.Equal(0, frm.ControlIDProperty);
+            Click(new Point(50, 50));
+            Assert.Equal(13, frm.ControlIDProperty);
 
             MessageBoxEx.Answer = DialogResult.Yes;
             Do("bitDeleteControl_Click");

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using VCCl2;
@@ -25,6 +26,9 @@ namespace VCC.Tests
             MessageBoxEx.Answer = null;
         }
 
+        private static void Main(string[] args) =>
+            typeof(Alpha).Assembly.GetType("VCCl2.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
+
         private static object Call(object o, string name) =>
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, null);
 
@@ -34,19 +38,30 @@ namespace VCC.Tests
         [Fact]
         public void StartRefusesAtTheGraphicsEditionCheckAfterTheLoadersRan()
         {
-            // As Main starts it: the form's Load runs the loaders, then the edition checks.
-            Alpha MyA = new Alpha();
-            MyA.Show();
+            string strLogFile = Path.Combine(Application.StartupPath, "VCCl2Log.txt");
+            File.Delete(strLogFile);
+            // As Main starts it: the form's Load runs the loaders, then the edition checks, and the
+            // start timer closes the form. Its Application.Exit gets a thread of its own.
+            Exception errRun = null;
+            Thread thrRun = new Thread(() =>
+            {
+                try { Main(new[] { strSample }); }
+                catch (Exception ex) { errRun = ex; }
+            });
+            thrRun.SetApartmentState(ApartmentState.STA);
+            thrRun.Start();
+            thrRun.Join();
+            Assert.Null(errRun);
 
-            Assert.False(GlobalVariables.MyAlpha.bolContinueLoad);
+            Alpha MyA = GlobalVariables.MyAlpha;
+            Assert.False(MyA.bolContinueLoad);
             Assert.Equal("Graphics dll failed verification.  Program will exit.", MessageBoxEx.LastText);
             Assert.Equal(new[] { 1, 2, 18, 63 }, ControlIDs(MyA));
-            Assert.Equal(3, MyA.dtaPanel.Rows.Count);
+            Assert.Equal(4, MyA.dtaPanel.Rows.Count);
             Assert.True(MyA.dtaScale.Rows.Count > 0 && MyA.dtaControlPanel.Rows.Count > 0 && MyA.dtaControlIndicator.Rows.Count > 0 && MyA.dtaInputRegion.Rows.Count > 0);
-
-            // The start timer would close the form (and exit the application): stop it here.
-            ((Form)MyA.GetType().GetField("frmLoad", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MyA)).Close();
-            MyA.Dispose();
+            // The closed form wrote this run's log beside the program.
+            Assert.Contains("[ERROR] [270] Form load.  Graphics dll failed verification.", File.ReadAllText(strLogFile));
+            File.Delete(strLogFile);
         }
 
         [Fact]
@@ -64,7 +79,7 @@ namespace VCC.Tests
             MyA.Dispose();
             File.Delete(strOther);
 
-            typeof(Alpha).Assembly.GetType("VCCl2.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+            Main(new string[0]);
             Assert.Equal("Launcher argument not present.  ", MessageBoxEx.LastText);
         }
 

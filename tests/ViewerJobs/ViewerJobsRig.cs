@@ -82,7 +82,7 @@ namespace VCC.Tests
 
         #region Mouse
 
-        private static void SetButton(bool bolDown) =>
+        internal static void SetButton(bool bolDown) =>
             typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("MouseState", BindingFlags.Static | BindingFlags.NonPublic)
                 .SetValue(null, bolDown ? MouseButtons.Left : MouseButtons.None);
 

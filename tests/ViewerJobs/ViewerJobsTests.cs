@@ -144,12 +144,16 @@ namespace VCC.Tests
                 rig.Tick();
                 Assert.Equal(0f, rig.Get<float>("fltRPMIndicator1"));
 
-                // Button 2 is the second profile panel, "Engine", with the RPM gauge.
+                // Button 2 is "Engine", with the RPM gauge, after the inactive "Spare" in the profile.
                 rig.Click("aryMenuClick", 2);
                 rig.Tick();
                 Assert.Equal(2, rig.Get<int>("intStartPanelID"));
                 Assert.Equal(new[] { 18, 63 }, rig.Get<DataRow[]>("drControlCurrentDisplay").Select(dr => (int)dr["ControlID"]).ToArray());
                 Assert.True(rig.Get<float>("fltRPMIndicator1") > MathHelper.ToRadians(195f));
+                // Its own 40x30 background is drawn, and its button is the green one with black text.
+                var lstCalls = rig.Get<Microsoft.Xna.Framework.Graphics.SpriteBatch>("spriteBatch").Calls;
+                Assert.Contains(lstCalls, c => c.Texture != null && c.Destination.Equals(new XRect(0, 0, 40, 30)));
+                Assert.Equal(new[] { "Engine" }, lstCalls.Where(c => c.Text != null && c.Color.Equals(XColor.Black)).Select(c => c.Text).ToArray());
             }
         }
 
