@@ -26,18 +26,9 @@ namespace VCC.Tests
             string strLogFile = Path.Combine(Application.StartupPath, "VCCpdLog.txt");
             File.Delete(strLogFile);
             MessageBoxEx.Answer = DialogResult.OK;
-            // As Main starts it: the start timer closes the refused form, whose Application.Exit gets a thread of its own.
-            Exception errRun = null;
-            var thrRun = new System.Threading.Thread(() =>
-            {
-                try { typeof(Alphapd).Assembly.GetType("NorleVo.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] }); }
-                catch (Exception ex) { errRun = ex; }
-            });
-            thrRun.SetApartmentState(System.Threading.ApartmentState.STA);
-            thrRun.Start();
-            thrRun.Join();
+            // As Main starts it: the start timer closes the refused form.
+            ViewerJobsRig.RunOnOwnThread(() => typeof(Alphapd).Assembly.GetType("NorleVo.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] }));
             MessageBoxEx.Answer = null;
-            Assert.Null(errRun);
             Assert.Equal("Shared dll failed verification.  Program will exit.", MessageBoxEx.LastText);
             Assert.True(GlobalVariables.MyAlphaPD.bolExit);
             Assert.Equal(0, GlobalVariables.MyAlphaPD.dtaGraphics.Rows.Count);

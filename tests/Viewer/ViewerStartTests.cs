@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using VCCl2;
@@ -41,17 +40,8 @@ namespace VCC.Tests
             string strLogFile = Path.Combine(Application.StartupPath, "VCCl2Log.txt");
             File.Delete(strLogFile);
             // As Main starts it: the form's Load runs the loaders, then the edition checks, and the
-            // start timer closes the form. Its Application.Exit gets a thread of its own.
-            Exception errRun = null;
-            Thread thrRun = new Thread(() =>
-            {
-                try { Main(new[] { strSample }); }
-                catch (Exception ex) { errRun = ex; }
-            });
-            thrRun.SetApartmentState(ApartmentState.STA);
-            thrRun.Start();
-            thrRun.Join();
-            Assert.Null(errRun);
+            // start timer closes the form.
+            ViewerJobsRig.RunOnOwnThread(() => Main(new[] { strSample }));
 
             Alpha MyA = GlobalVariables.MyAlpha;
             Assert.False(MyA.bolContinueLoad);

@@ -75,6 +75,25 @@ namespace VCC.Tests
         private static FieldInfo Field(object objTarget, string strField) =>
             objTarget.GetType().GetField(strField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
 
+        /// <summary>
+        /// Runs a start or an exit as the program would, on an STA thread of its own: FormClosed ends
+        /// with Application.Exit, which posts a quit to that thread's queue, so the runner's thread
+        /// keeps pumping. What the run threw fails the test.
+        /// </summary>
+        public static void RunOnOwnThread(Action actRun)
+        {
+            Exception errRun = null;
+            Thread thrRun = new Thread(() =>
+            {
+                try { actRun(); }
+                catch (Exception ex) { errRun = ex; }
+            });
+            thrRun.SetApartmentState(ApartmentState.STA);
+            thrRun.Start();
+            thrRun.Join();
+            Assert.Null(errRun);
+        }
+
         public void Tick(int intFrames = 1)
         {
             for (int i = 0; i < intFrames; i++) Game.Tick();

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Microsoft.FlightSimulator.SimConnect;
 using Microsoft.Xna.Framework;
@@ -286,26 +285,15 @@ namespace VCC.Tests
         {
             string[] aryFiles = new[] { "VCCl2Settings.xml", "VCCl2Default.xml", "VCCl2Log.txt" }.Select(f => Path.Combine(Application.StartupPath, f)).ToArray();
             foreach (string strFile in aryFiles) File.Delete(strFile);
-            // Alpha_FormClosed ends with Application.Exit, which posts a quit message to the
-            // thread's queue; the run gets a thread of its own so the runner's thread keeps pumping.
-            Exception errRun = null;
-            Thread thrRun = new Thread(() =>
+            ViewerJobsRig.RunOnOwnThread(() =>
             {
-                try
+                using (ViewerJobsRig rig = new ViewerJobsRig(ViewerJobsRig.Sample))
                 {
-                    using (ViewerJobsRig rig = new ViewerJobsRig(ViewerJobsRig.Sample))
-                    {
-                        rig.Click("aryMenuClick", 0);
-                        rig.Click("aryOptionPanelRec", 1);
-                        rig.Click("aryOptionPanelRec", 7);
-                    }
+                    rig.Click("aryMenuClick", 0);
+                    rig.Click("aryOptionPanelRec", 1);
+                    rig.Click("aryOptionPanelRec", 7);
                 }
-                catch (Exception ex) { errRun = ex; }
             });
-            thrRun.SetApartmentState(ApartmentState.STA);
-            thrRun.Start();
-            thrRun.Join();
-            Assert.Null(errRun);
 
             try
             {
