@@ -3,6 +3,7 @@ using DevComponents.DotNetBar;
 using Microsoft.FlightSimulator.SimConnect;
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
@@ -246,11 +247,10 @@ namespace VCCl2
                                         case "vX1":
                                             try
                                             {
-                                                // The value is parsed as a double with the current
-                                                // culture and then narrowed to float. On a machine
-                                                // that uses a comma as the decimal separator, "0.5"
-                                                // either fails to parse or reads differently.
-                                                _vX1 = (float)Convert.ToDouble(_XmlReader.Value);
+                                                // The value is parsed as a double with the invariant
+                                                // culture and then narrowed to float, so "0.5" reads
+                                                // the same whatever the machine's decimal separator.
+                                                _vX1 = (float)Convert.ToDouble(_XmlReader.Value, CultureInfo.InvariantCulture);
                                             }
                                             catch (Exception exc)
                                             {
@@ -260,7 +260,7 @@ namespace VCCl2
                                         case "vY1":
                                             try
                                             {
-                                                _vY1 = (float)Convert.ToDouble(_XmlReader.Value);
+                                                _vY1 = (float)Convert.ToDouble(_XmlReader.Value, CultureInfo.InvariantCulture);
                                             }
                                             catch (Exception exc)
                                             {
@@ -270,7 +270,7 @@ namespace VCCl2
                                         case "vX2":
                                             try
                                             {
-                                                _vX2 = (float)Convert.ToDouble(_XmlReader.Value);
+                                                _vX2 = (float)Convert.ToDouble(_XmlReader.Value, CultureInfo.InvariantCulture);
                                             }
                                             catch (Exception exc)
                                             {
@@ -280,7 +280,7 @@ namespace VCCl2
                                         case "vY2":
                                             try
                                             {
-                                                _vY2 = (float)Convert.ToDouble(_XmlReader.Value);
+                                                _vY2 = (float)Convert.ToDouble(_XmlReader.Value, CultureInfo.InvariantCulture);
                                             }
                                             catch (Exception exc)
                                             {
