@@ -365,8 +365,8 @@ namespace VCCl2
                     GlobalVariables.intMouseY = this.Location.Y;
                 }
                 else {
-                    GlobalVariables.intMouseX = this.Location.X + GlobalVariables.intBorderWidth;
-                    GlobalVariables.intMouseY = this.Location.Y + GlobalVariables.intBorderHeight;
+                    GlobalVariables.intMouseX = this.Location.X + GlobalVariables.intBorderWidth / 2;
+                    GlobalVariables.intMouseY = this.Location.Y + GlobalVariables.intBorderHeight - GlobalVariables.intBorderWidth / 2;
                 }
                 // This tells the drawing side that the surface size changed, so it rebuilds
                 // everything at the new size on its next pass.
@@ -445,10 +445,10 @@ namespace VCCl2
             // 816 wide around an 800 wide surface gives 16.
             GlobalVariables.intBorderWidth = this.Width - picSurface.Width;
             GlobalVariables.intBorderHeight = this.Height - picSurface.Height;
-            // The surface origin on screen is the window location offset by the border. Mouse
-            // positions are taken relative to this point.
-            GlobalVariables.intMouseX = this.Location.X + GlobalVariables.intBorderWidth;
-            GlobalVariables.intMouseY = this.Location.Y + GlobalVariables.intBorderHeight;
+            // The surface origin on screen is the window location offset by the left border and
+            // the title bar. Mouse positions are taken relative to this point.
+            GlobalVariables.intMouseX = this.Location.X + GlobalVariables.intBorderWidth / 2;
+            GlobalVariables.intMouseY = this.Location.Y + GlobalVariables.intBorderHeight - GlobalVariables.intBorderWidth / 2;
             // Without a border, the window is grown by the measured border amount.
             if (GlobalVariables.MyAlpha.bolWindowBorder == false) {
                 GlobalVariables.MyAlpha.FormBorderStyle = FormBorderStyle.None;
@@ -514,8 +514,8 @@ namespace VCCl2
                     GlobalVariables.intMouseY = this.Location.Y;
                 }
                 else {
-                    GlobalVariables.intMouseX = this.Location.X + GlobalVariables.intBorderWidth;
-                    GlobalVariables.intMouseY = this.Location.Y + GlobalVariables.intBorderHeight;
+                    GlobalVariables.intMouseX = this.Location.X + GlobalVariables.intBorderWidth / 2;
+                    GlobalVariables.intMouseY = this.Location.Y + GlobalVariables.intBorderHeight - GlobalVariables.intBorderWidth / 2;
                 }
             }
         }

@@ -60,8 +60,8 @@ namespace VCC.Tests
             GlobalVariables.intSurfaceHeight = Alpha.picSurface.Height;
             GlobalVariables.intBorderWidth = Alpha.Width - Alpha.picSurface.Width;
             GlobalVariables.intBorderHeight = Alpha.Height - Alpha.picSurface.Height;
-            GlobalVariables.intMouseX = Alpha.Location.X + GlobalVariables.intBorderWidth;
-            GlobalVariables.intMouseY = Alpha.Location.Y + GlobalVariables.intBorderHeight;
+            GlobalVariables.intMouseX = Alpha.Location.X + GlobalVariables.intBorderWidth / 2;
+            GlobalVariables.intMouseY = Alpha.Location.Y + GlobalVariables.intBorderHeight - GlobalVariables.intBorderWidth / 2;
 
             Game = new Game1(Alpha.getDrawSurface());
             Game.Tick();
