@@ -442,7 +442,7 @@ namespace VCCl2
                                         case "cScale":
                                             try
                                             {
-                                                dblScale_Load = Convert.ToDouble(reader.Value);
+                                                dblScale_Load = Convert.ToDouble(reader.Value, System.Globalization.CultureInfo.InvariantCulture);
                                             }
                                             catch (Exception ex)
                                             {
