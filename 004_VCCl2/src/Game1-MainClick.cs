@@ -428,7 +428,7 @@ namespace VCCl2
                         case 45:
 
                             intMousePanelID = 24;
-                            intInputPanelSelection = intMenuButtonHeight;
+                            intInputPanelSelection = 50;
                             intECUIndictorThrottleRightY = _intMouseY;
                             intECUIndicatorThrottleLeftFSXValue = Convert.ToInt32(GlobalVariables.MyAlpha.dblGENERALENGTHROTTLELEVERPOSITION1 / 100 * 16383);
                             intECUIndicatorThrottleRightFSXValue = Convert.ToInt32(GlobalVariables.MyAlpha.dblGENERALENGTHROTTLELEVERPOSITION2 / 100 * 16383);
