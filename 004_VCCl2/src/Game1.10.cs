@@ -279,7 +279,7 @@ namespace VCCl2
                 fltTimerScale = (float)drwScale[0]["Scale"];
 
                 // set control panel and digit rectangles
-                recTimerPanel1 = new Rectangle(Convert.ToInt32((int)drwControlConfiguration[0]["X"] * fltECUScaleIndicator), Convert.ToInt32((int)drwControlConfiguration[0]["Y"] * fltECUScaleIndicator), Convert.ToInt32((int)drwControlConfiguration[0]["W"] * (float)drwScale[0]["Scale"]), Convert.ToInt32((int)drwControlConfiguration[0]["H"] * (float)drwScale[0]["Scale"]));
+                recTimerPanel1 = new Rectangle(Convert.ToInt32((int)drwControlConfiguration[0]["X"] * (float)drwScale[0]["Scale"]), Convert.ToInt32((int)drwControlConfiguration[0]["Y"] * (float)drwScale[0]["Scale"]), Convert.ToInt32((int)drwControlConfiguration[0]["W"] * (float)drwScale[0]["Scale"]), Convert.ToInt32((int)drwControlConfiguration[0]["H"] * (float)drwScale[0]["Scale"]));
                 // The digit cell base size of 32 by 44 follows the scale. Example: at scale 0.75
                 // it becomes 24 by 33, and at 1.1 it becomes 35.2 by 48.4, rounded to 35 by 48.
                 recTimerIndicator1DigitPosition1 = new Rectangle(0, 0, Convert.ToInt32(32 * (float)drwScale[0]["Scale"]), Convert.ToInt32(44 * (float)drwScale[0]["Scale"]));
