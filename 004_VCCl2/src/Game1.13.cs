@@ -80,10 +80,8 @@ namespace VCCl2
                 // size-independent values and not as pixel sizes.
                 vc4ECUIndicatorPropLeft = new Vector4((float)dtrIndicator[8]["vX1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[8]["vY1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[8]["vX2"], (float)dtrIndicator[8]["vY2"]);
                 vc4ECUIndicatorPropRight = new Vector4((float)dtrIndicator[9]["vX1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[9]["vY1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[9]["vX2"], (float)dtrIndicator[9]["vY2"]);
-                // The row index here is read from intMenuButtonMargin at the moment this runs, not
-                // a fixed number, so this rectangle follows whatever value that field holds when
-                // the ECU data is built.
-                recECUIndicatorPropLink = new Rectangle(Convert.ToInt32((float)dtrIndicator[intMenuButtonMargin]["vX1"] * (float)dtrScale[0]["Scale"]), Convert.ToInt32((float)dtrIndicator[intMenuButtonMargin]["vY1"] * (float)dtrScale[0]["Scale"]), Convert.ToInt32((float)dtrIndicator[intMenuButtonMargin]["vX2"] * (float)dtrScale[0]["Scale"]), Convert.ToInt32((float)dtrIndicator[intMenuButtonMargin]["vY2"] * (float)dtrScale[0]["Scale"]));
+                // The PropLink rectangle is read from row position 10.
+                recECUIndicatorPropLink = new Rectangle(Convert.ToInt32((float)dtrIndicator[10]["vX1"] * (float)dtrScale[0]["Scale"]), Convert.ToInt32((float)dtrIndicator[10]["vY1"] * (float)dtrScale[0]["Scale"]), Convert.ToInt32((float)dtrIndicator[10]["vX2"] * (float)dtrScale[0]["Scale"]), Convert.ToInt32((float)dtrIndicator[10]["vY2"] * (float)dtrScale[0]["Scale"]));
                 vc4ECUIndicatorThrottleLeft = new Vector4((float)dtrIndicator[11]["vX1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[11]["vY1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[11]["vX2"], (float)dtrIndicator[11]["vY2"]);
                 vc4ECUIndicatorThrottleRight = new Vector4((float)dtrIndicator[12]["vX1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[12]["vY1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[12]["vX2"], (float)dtrIndicator[12]["vY2"]);
                 recECUIndicatorThrottleLink = new Rectangle(Convert.ToInt32((float)dtrIndicator[13]["vX1"] * (float)dtrScale[0]["Scale"]), Convert.ToInt32((float)dtrIndicator[13]["vY1"] * (float)dtrScale[0]["Scale"]), Convert.ToInt32((float)dtrIndicator[13]["vX2"] * (float)dtrScale[0]["Scale"]), Convert.ToInt32((float)dtrIndicator[13]["vY2"] * (float)dtrScale[0]["Scale"]));
@@ -105,10 +103,8 @@ namespace VCCl2
                 recECUInputRegion7 = new Rectangle((int)dtrInputRegion[7]["X"], (int)dtrInputRegion[7]["Y"], (int)dtrInputRegion[7]["W"], (int)dtrInputRegion[7]["H"]);
                 recECUInputRegion8 = new Rectangle((int)dtrInputRegion[8]["X"], (int)dtrInputRegion[8]["Y"], (int)dtrInputRegion[8]["W"], (int)dtrInputRegion[8]["H"]);
                 recECUInputRegion9 = new Rectangle((int)dtrInputRegion[9]["X"], (int)dtrInputRegion[9]["Y"], (int)dtrInputRegion[9]["W"], (int)dtrInputRegion[9]["H"]);
-                // Like the PropLink indicator above, this input region picks its row through
-                // intMenuButtonMargin rather than a literal index, so its source row moves
-                // whenever that field's value changes.
-                recECUInputRegion10 = new Rectangle((int)dtrInputRegion[intMenuButtonMargin]["X"], (int)dtrInputRegion[intMenuButtonMargin]["Y"], (int)dtrInputRegion[intMenuButtonMargin]["W"], (int)dtrInputRegion[intMenuButtonMargin]["H"]);
+                // Like the PropLink indicator above, this input region is read from row position 10.
+                recECUInputRegion10 = new Rectangle((int)dtrInputRegion[10]["X"], (int)dtrInputRegion[10]["Y"], (int)dtrInputRegion[10]["W"], (int)dtrInputRegion[10]["H"]);
                 recECUInputRegion11 = new Rectangle((int)dtrInputRegion[11]["X"], (int)dtrInputRegion[11]["Y"], (int)dtrInputRegion[11]["W"], (int)dtrInputRegion[11]["H"]);
                 recECUInputRegion12 = new Rectangle((int)dtrInputRegion[12]["X"], (int)dtrInputRegion[12]["Y"], (int)dtrInputRegion[12]["W"], (int)dtrInputRegion[12]["H"]);
                 recECUInputRegion13 = new Rectangle((int)dtrInputRegion[13]["X"], (int)dtrInputRegion[13]["Y"], (int)dtrInputRegion[13]["W"], (int)dtrInputRegion[13]["H"]);
