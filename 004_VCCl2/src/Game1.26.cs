@@ -476,7 +476,7 @@ namespace VCCl2 {
                             int intThrottleRight = intECUIndicatorThrottleRightFSXValue + Convert.ToInt32((intECUIndictorThrottleLeftY - _intMouseY) * 109.22);
                             if (intThrottleRight > 16383) intThrottleRight = 16383;
                             else if (intThrottleRight < 0) intThrottleRight = 0;
-                            GlobalVariables.MyAlpha.dtaSendData.Rows.Add(new object[] { intMenuButtonHeight, intThrottleRight });
+                            GlobalVariables.MyAlpha.dtaSendData.Rows.Add(new object[] { 50, intThrottleRight });
                         }
                     }
                 } catch (Exception excep) {
