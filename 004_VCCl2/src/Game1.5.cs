@@ -36,17 +36,22 @@ namespace VCCl2
                 }
                 else visualrotation = rotation;
 
-                // The eased value is wrapped into the 0 to 359 range. The comparison above is made
-                // on unwrapped values, so a target just across 0/360 is approached the long way
-                // round.
+                // The eased value is wrapped into the 0 to 359 range, and the target with it.
                 if (visualrotation > 359)
+                {
                     visualrotation = visualrotation - 360;
+                    rotation = rotation - 360;
+                }
                 else if (visualrotation < 0)
+                {
                     visualrotation = 360 + visualrotation;
+                    rotation = 360 + rotation;
+                }
 
-                // The eased value is written back into the source rotation, so the next update
-                // starts from the wrapped angle rather than the raw one.
-                dblLADF2KnobRotation = visualrotation;
+                // The target, shifted by the same whole turn as the eased value, is written back
+                // into the source rotation, so the knob goes on from the wrapped angle until it
+                // reaches the target.
+                dblLADF2KnobRotation = rotation;
 
                 dblRSADFTuningMinor2KnobOld = visualrotation;
                 fltRSADFTuningMinor2Knob = MathHelper.ToRadians((float)dblRSADFTuningMinor2KnobOld);
