@@ -304,7 +304,7 @@ namespace VCCl2
                 // "29" and "92". The code reads two characters from each side. A setting below 10
                 // leaves one integer digit, so the second Substring throws; the exception is
                 // caught and logged below.
-                string[] arySpliter = (System.Math.Round(GlobalVariables.MyAlpha.dblKOHLSMANSETTINGHG, 2).ToString("##.00")).Split('.');
+                string[] arySpliter = (System.Math.Round(GlobalVariables.MyAlpha.dblKOHLSMANSETTINGHG, 2).ToString("##.00", System.Globalization.CultureInfo.InvariantCulture)).Split('.');
                 recAltimeterIndicator1DigitPosition1 = GetDigit(arySpliter[0].Substring(0, 1), 14, 18);
                 recAltimeterIndicator1DigitPosition2 = GetDigit(arySpliter[0].Substring(1, 1), 14, 18);
 
