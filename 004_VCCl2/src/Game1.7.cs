@@ -201,11 +201,9 @@ namespace VCCl2
                             recSperryAutopilotCompassParent = new Rectangle((int)drControlCurrentDisplay[i]["X"], (int)drControlCurrentDisplay[i]["Y"],
                             System.Convert.ToInt32((int)drControlCurrentDisplay[i]["W"] * (float)drScale[0]["Scale"]), System.Convert.ToInt32((int)drControlCurrentDisplay[i]["H"] * (float)drScale[0]["Scale"]));
 
-                            // The first compass row takes its region number from
-                            // intMenuButtonMargin rather than a literal, so that row's number
-                            // follows whatever value that field holds. The next two rows use the
-                            // literals 11 and 12.
-                            dtaMainClick.Rows.Add(recSperryAutopilotCompassParent.X + recSperryAutopilotCompassHeadingInputRegion.X, recSperryAutopilotCompassParent.Y + recSperryAutopilotCompassHeadingInputRegion.Y, recSperryAutopilotCompassHeadingInputRegion.Width, recSperryAutopilotCompassHeadingInputRegion.Height, intMenuButtonMargin);
+                            // The first compass row uses region number 10. The next two rows use
+                            // the literals 11 and 12.
+                            dtaMainClick.Rows.Add(recSperryAutopilotCompassParent.X + recSperryAutopilotCompassHeadingInputRegion.X, recSperryAutopilotCompassParent.Y + recSperryAutopilotCompassHeadingInputRegion.Y, recSperryAutopilotCompassHeadingInputRegion.Width, recSperryAutopilotCompassHeadingInputRegion.Height, 10);
                             dtaMainClick.Rows.Add(recSperryAutopilotCompassParent.X + recSperryAutopilotCompassOnOffInputRegion.X, recSperryAutopilotCompassParent.Y + recSperryAutopilotCompassOnOffInputRegion.Y, recSperryAutopilotCompassOnOffInputRegion.Width, recSperryAutopilotCompassOnOffInputRegion.Height, 11); 
                             dtaMainClick.Rows.Add(recSperryAutopilotCompassParent.X + recSperryAutopilotCompassHeading2InputRegion.X, recSperryAutopilotCompassParent.Y + recSperryAutopilotCompassHeading2InputRegion.Y, recSperryAutopilotCompassHeading2InputRegion.Width, recSperryAutopilotCompassHeading2InputRegion.Height, 12); 
                             break;
@@ -264,9 +262,8 @@ namespace VCCl2
                             // example. Handlers that match on the number depend on these exact
                             // pairs, not on row order.
                             dtaMainClick.Rows.Add(recECUParent.X + recECUInputRegion0.X, recECUParent.Y + recECUInputRegion0.Y, recECUInputRegion0.Width, recECUInputRegion0.Height, 51); 
-                            // This row's number comes from intMenuButtonHeight rather than a
-                            // literal, so it follows that field's value.
-                            dtaMainClick.Rows.Add(recECUParent.X + recECUInputRegion1.X, recECUParent.Y + recECUInputRegion1.Y, recECUInputRegion1.Width, recECUInputRegion1.Height, intMenuButtonHeight); 
+                            // This row uses region number 17.
+                            dtaMainClick.Rows.Add(recECUParent.X + recECUInputRegion1.X, recECUParent.Y + recECUInputRegion1.Y, recECUInputRegion1.Width, recECUInputRegion1.Height, 17); 
                             dtaMainClick.Rows.Add(recECUParent.X + recECUInputRegion2.X, recECUParent.Y + recECUInputRegion2.Y, recECUInputRegion2.Width, recECUInputRegion2.Height, 19); 
                             dtaMainClick.Rows.Add(recECUParent.X + recECUInputRegion3.X, recECUParent.Y + recECUInputRegion3.Y, recECUInputRegion3.Width, recECUInputRegion3.Height, 20); 
                             dtaMainClick.Rows.Add(recECUParent.X + recECUInputRegion4.X, recECUParent.Y + recECUInputRegion4.Y, recECUInputRegion4.Width, recECUInputRegion4.Height, 21); 
