@@ -804,8 +804,6 @@ namespace VCCl2
 
 
                 // The knob eases toward dblLADF1KnobRotation at no more than 6 degrees per call.
-                // Because the result is written back into that same field, the target and the old
-                // value match after one call and the easing does nothing.
                 if (dblTmp0339 < dblRSADFTuningMinor1KnobOld)
                 {
                     dblTmpAngle = dblRSADFTuningMinor1KnobOld - 6.00d;
@@ -818,11 +816,20 @@ namespace VCCl2
                 }
                 else dblTmpAngle = dblTmp0339;
 
-                if (dblTmpAngle > 359) dblTmpAngle = 360 - dblTmpAngle;
-                else if (dblTmpAngle < 0) dblTmpAngle = 360 + dblTmpAngle;
-                dblLADF1KnobRotation = dblTmpAngle;
+                // The eased value is wrapped into the 0 to 359 range, and the target with it.
+                if (dblTmpAngle > 359)
+                {
+                    dblTmpAngle = dblTmpAngle - 360;
+                    dblTmp0339 = dblTmp0339 - 360;
+                }
+                else if (dblTmpAngle < 0)
+                {
+                    dblTmpAngle = 360 + dblTmpAngle;
+                    dblTmp0339 = 360 + dblTmp0339;
+                }
+                dblLADF1KnobRotation = dblTmp0339;
 
-                dblRSADFTuningMinor1KnobOld = dblLADF1KnobRotation;
+                dblRSADFTuningMinor1KnobOld = dblTmpAngle;
 
                 fltRSADFTuningMinor1Knob = MathHelper.ToRadians((float)dblRSADFTuningMinor1KnobOld);
             }
