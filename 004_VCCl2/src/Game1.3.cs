@@ -656,7 +656,7 @@ namespace VCCl2
                     // The clamp keeps the "00.0" format from producing a minus sign that would
                     // break the fixed glyph positions.
                     if (dblRPM1Temp < 0) dblRPM1Temp = 0;
-                    var strRPM1Temp = dblRPM1Temp.ToString("00.0");
+                    var strRPM1Temp = dblRPM1Temp.ToString("00.0", System.Globalization.CultureInfo.InvariantCulture);
                     recRPM1DigitalDisplayPosition1 = GetDigital(strRPM1Temp.Substring(0, 1), 14, 18);
                     recRPM1DigitalDisplayPosition2 = GetDigital(strRPM1Temp.Substring(1, 1), 14, 18);
                     // Takes ".d" as one glyph, so the decimal point is drawn with the tenths
@@ -669,7 +669,7 @@ namespace VCCl2
                     else dblRPM2Temp = 35;
 
                     if (dblRPM2Temp < 0) dblRPM2Temp = 0;
-                    var strRPM2Temp = dblRPM2Temp.ToString("00.0");
+                    var strRPM2Temp = dblRPM2Temp.ToString("00.0", System.Globalization.CultureInfo.InvariantCulture);
                     recRPM2DigitalDisplayPosition1 = GetDigital(strRPM2Temp.Substring(0, 1), 14, 18);
                     recRPM2DigitalDisplayPosition2 = GetDigital(strRPM2Temp.Substring(1, 1), 14, 18);
                     recRPM2DigitalDisplayPosition3 = GetDigital(strRPM2Temp.Substring(2, 2), 14, 18);

@@ -663,7 +663,7 @@ namespace VCCl2
                     // With "0000.0", index 4 is the decimal point, so the last segment passes ".d"
                     // as two characters. A frequency of 10000 or more would add a digit and shift
                     // every position.
-                    string strTmpDigit0334 = dblTmp0333.ToString("0000.0");
+                    string strTmpDigit0334 = dblTmp0333.ToString("0000.0", System.Globalization.CultureInfo.InvariantCulture);
                     recRSADFTuningMajor1DigitalDisplayPosition1 = GetDigital(strTmpDigit0334.Substring(0, 1), 14, 18);
                     recRSADFTuningMajor1DigitalDisplayPosition2 = GetDigital(strTmpDigit0334.Substring(1, 1), 14, 18);
                     recRSADFTuningMajor1DigitalDisplayPosition3 = GetDigital(strTmpDigit0334.Substring(2, 1), 14, 18);
@@ -780,7 +780,7 @@ namespace VCCl2
                 if (GlobalVariables.bolDigital == true)
                 {
                     double dblTmp0336 = dblLADF2Frequency;
-                    string strTmpDigit0336 = dblTmp0336.ToString("0000.0");
+                    string strTmpDigit0336 = dblTmp0336.ToString("0000.0", System.Globalization.CultureInfo.InvariantCulture);
                     recRSADFTuningMajor2DigitalDisplayPosition1 = GetDigital(strTmpDigit0336.Substring(0, 1), 14, 18);
                     recRSADFTuningMajor2DigitalDisplayPosition2 = GetDigital(strTmpDigit0336.Substring(1, 1), 14, 18);
                     recRSADFTuningMajor2DigitalDisplayPosition3 = GetDigital(strTmpDigit0336.Substring(2, 1), 14, 18);

@@ -684,7 +684,7 @@ namespace VCCl2
                     }
                     // The "00.0" format gives four characters such as "10.0". The third digit call
                     // takes two characters, including the decimal point.
-                    string strFuelPressure1 = dblFuelPressure1IsDigital.ToString("00.0");
+                    string strFuelPressure1 = dblFuelPressure1IsDigital.ToString("00.0", System.Globalization.CultureInfo.InvariantCulture);
                     recFuelPressure1DigitalDisplayPosition1 = GetDigital(strFuelPressure1.Substring(0, 1), 14, 18);
                     recFuelPressure1DigitalDisplayPosition2 = GetDigital(strFuelPressure1.Substring(1, 1), 14, 18);
                     recFuelPressure1DigitalDisplayPosition3 = GetDigital(strFuelPressure1.Substring(2, 2), 14, 18);
@@ -696,7 +696,7 @@ namespace VCCl2
                         if (dblFuelPressureIndicator2Old < 300) dblFuelPressure2IsDigital = dblFuelPressureIndicator2Old / 12;
                         else dblFuelPressure2IsDigital = 25;
                     }
-                    string strFuelPressure2 = dblFuelPressure2IsDigital.ToString("00.0");
+                    string strFuelPressure2 = dblFuelPressure2IsDigital.ToString("00.0", System.Globalization.CultureInfo.InvariantCulture);
                     recFuelPressure2DigitalDisplayPosition1 = GetDigital(strFuelPressure2.Substring(0, 1), 14, 18);
                     recFuelPressure2DigitalDisplayPosition2 = GetDigital(strFuelPressure2.Substring(1, 1), 14, 18);
                     recFuelPressure2DigitalDisplayPosition3 = GetDigital(strFuelPressure2.Substring(2, 2), 14, 18);

@@ -129,7 +129,7 @@ namespace VCCl2
                     // The "00.0" format on a value clamped to 10..50 always yields four characters
                     // such as "30.0". The Substring calls below rely on that length. Substring(2,
                     // 2) takes ".0", the decimal point plus tenths.
-                    string strMANIndicator1Text = dblMANIndicator1Text.ToString("00.0");
+                    string strMANIndicator1Text = dblMANIndicator1Text.ToString("00.0", System.Globalization.CultureInfo.InvariantCulture);
 
                     recMAN1DigitalDisplayPosition1 = GetDigital(strMANIndicator1Text.Substring(0, 1), 14, 18);
                     recMAN1DigitalDisplayPosition2 = GetDigital(strMANIndicator1Text.Substring(1, 1), 14, 18);
@@ -139,7 +139,7 @@ namespace VCCl2
                     double dblMANIndicator2Text = dblMANIndicator2CurrentDegreeOld / 8 + 10;
                     if (dblMANIndicator2Text < 10) dblMANIndicator2Text = 10;
                     else if (dblMANIndicator2Text > 50) dblMANIndicator2Text = 50;
-                    string strMANIndicator2Text = dblMANIndicator2Text.ToString("00.0");
+                    string strMANIndicator2Text = dblMANIndicator2Text.ToString("00.0", System.Globalization.CultureInfo.InvariantCulture);
 
                     recMAN2DigitalDisplayPosition1 = GetDigital(strMANIndicator2Text.Substring(0, 1), 14, 18);
                     recMAN2DigitalDisplayPosition2 = GetDigital(strMANIndicator2Text.Substring(1, 1), 14, 18);
