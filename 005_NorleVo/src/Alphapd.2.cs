@@ -615,7 +615,7 @@ namespace NorleVo
         /// </summary>
         private void Zoom_Click(object sender, EventArgs e)
         {
-            fltZoomScale = (float)Convert.ToDouble(((ButtonItem)sender).Tag);
+            fltZoomScale = (float)Convert.ToDouble(((ButtonItem)sender).Tag, System.Globalization.CultureInfo.InvariantCulture);
 
             // Size the form space.
             picSurface.Size = new System.Drawing.Size(Convert.ToInt32(intTargetMonitorSizeWidth * fltZoomScale), Convert.ToInt32(intTargetMonitorSizeHeight * fltZoomScale));

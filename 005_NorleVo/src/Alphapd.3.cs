@@ -700,7 +700,7 @@ namespace NorleVo
                                         case "cScale":
                                             try
                                             {
-                                                _dblcScale = (float)Convert.ToDouble(_xmlr.Value);
+                                                _dblcScale = (float)Convert.ToDouble(_xmlr.Value, System.Globalization.CultureInfo.InvariantCulture);
                                             }
                                             catch (Exception exc)
                                             {
