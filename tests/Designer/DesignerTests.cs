@@ -388,6 +388,13 @@ namespace VCC.Tests
             Assert.Equal("50%", Field<LabelItem>(frm, "litZoom").Text);
             Assert.True(Field<ButtonItem>(frm, "bitZoom50").Checked);
             Assert.Equal("Transparent 0,0,32,32|13 5,5,100,100|HighLight 5,5,100,100", Drawn());
+
+            // On a machine whose decimal separator is a comma the buttons' values read alike.
+            System.Globalization.CultureInfo cltBefore = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Call(frm, "Zoom_Click", Field<ButtonItem>(frm, "bitZoom90"), EventArgs.Empty); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = cltBefore; }
+            Assert.Equal(new Size(1728, 972), frm.picSurface.Size);
         }
 
         [Fact]

@@ -44,11 +44,19 @@ namespace VCC.Tests
             }
         }
 
-        [Fact]
-        public void InstrumentsFollowTheSimulator()
+        [Theory]
+        [InlineData("")]
+        [InlineData("de-DE")]
+        public void InstrumentsFollowTheSimulator(string strCulture)
         {
+            // On a machine whose decimal separator is a comma the bundled scales and the drums
+            // read alike.
+            System.Globalization.CultureInfo cltBefore = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(strCulture);
             using (ViewerJobsRig rig = new ViewerJobsRig(ViewerJobsRig.Jobs))
+            try
             {
+                GlobalVariables.bolDigital = true;
                 SimConnect.AircraftState["UNITS OF MEASURE"] = 0;
                 SimConnect.AircraftState["INDICATED ALTITUDE"] = 2500.0;
                 SimConnect.AircraftState["KOHLSMAN SETTING HG"] = 29.92;
@@ -61,16 +69,22 @@ namespace VCC.Tests
                 rig.Tick(10);
 
                 // Altimeter: 2500 ft turns the 1000 ft needle 900 degrees; the drum shows 29.92.
+                Assert.Equal(1f, rig.Get<float>("fltAltimeterScale"));
                 Assert.Equal(MathHelper.ToRadians(900f), rig.Get<float>("fltAltimeter5"), 3);
-                Assert.Equal(Digit(2), rig.Get<XRect>("recAltimeterIndicator1DigitPosition1"));
-                Assert.Equal(Digit(9), rig.Get<XRect>("recAltimeterIndicator1DigitPosition2"));
+                Assert.Equal(new[] { Digit(2), Digit(9), Digit(9), Digit(2) }, Enumerable.Range(1, 4).Select(i => rig.Get<XRect>("recAltimeterIndicator1DigitPosition" + i)));
                 // ASI and RPM needles ease toward their readings; the ASI drum shows 120.
                 Assert.InRange(rig.Get<float>("fltASI"), MathHelper.ToRadians(5f), MathHelper.ToRadians(180f));
                 Assert.Equal(new[] { Digit(1), Digit(2), Digit(0) }, new[] { rig.Get<XRect>("recASIIndicator1DigitPosition1"), rig.Get<XRect>("recASIIndicator1DigitPosition2"), rig.Get<XRect>("recASIIndicator1DigitPosition3") });
                 Assert.True(rig.Get<float>("fltRPMIndicator1") > MathHelper.ToRadians(195f));
+                // The RPM readout draws its tenths from the glyphs that carry the point.
+                Assert.InRange(rig.Get<XRect>("recRPM1DigitalDisplayPosition3").X, 10 * 14, 19 * 14);
                 // Below the decision height the radio altimeter's light is on, and it is drawn.
                 Assert.Same(rig.Get<Texture2D>("t2dLightRed34x34"), rig.Get<Texture2D>("t2dRadioAltimeterLight"));
                 Assert.DoesNotContain("[3480]", GlobalVariables.strLog);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cltBefore;
             }
         }
 
