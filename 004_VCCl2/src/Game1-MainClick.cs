@@ -144,7 +144,7 @@ namespace VCCl2
                         case 3:
 
                             //abort
-                            intMousePanelID = intMenuButtonMargin;
+                            intMousePanelID = 10;
                             bolInputPanel = true;
                             PlaySound();
                             break;

@@ -282,15 +282,15 @@ namespace VCCl2
                 // +66, followed by a single last button at (+219, +346). The list index is the
                 // button identity, so this order must match the reposition method. Create does not
                 // clear the list, so calling it twice adds duplicate entries.
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 66), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 66), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 136), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 136), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 206), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 206), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 276), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 276), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 219), (recOptionPanel.Y + 346), intMenuButtonHeight, intMenuButtonHeight));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 66), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 66), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 136), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 136), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 206), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 206), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 276), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 276), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 219), (recOptionPanel.Y + 346), 50, 50));
             }
             catch (System.Exception ex) { GlobalVariables.strLog += DateTime.Now + "  [ERROR] [2830] Option panel create.  " + ex.Message + System.Environment.NewLine; }
         }
@@ -306,15 +306,15 @@ namespace VCCl2
                 // Depends on t2dOptionPanel having been loaded by OptionPanelCreate; otherwise
                 // this throws after the clear, leaving the button list empty.
                 recOptionPanel = new Microsoft.Xna.Framework.Rectangle((recScreenSize.Width - t2dOptionPanel.Width) / 2, (recScreenSize.Height - t2dOptionPanel.Height) / 2, t2dOptionPanel.Width, t2dOptionPanel.Height);
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 66), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 66), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 136), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 136), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 206), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 206), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 276), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 276), intMenuButtonHeight, intMenuButtonHeight));
-                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 219), (recOptionPanel.Y + 346), intMenuButtonHeight, intMenuButtonHeight));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 66), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 66), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 136), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 136), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 206), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 206), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 20), (recOptionPanel.Y + 276), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 264), (recOptionPanel.Y + 276), 50, 50));
+                aryOptionPanelRec.Add(new Microsoft.Xna.Framework.Rectangle((recOptionPanel.X + 219), (recOptionPanel.Y + 346), 50, 50));
             }
             catch (System.Exception ex) { GlobalVariables.strLog += DateTime.Now + "  [ERROR] [2840] Option panel reposition.  " + ex.Message + System.Environment.NewLine; }
         }

@@ -59,7 +59,7 @@ namespace VCCl2
         aryVolumePanelRec.Add(recVolumeOK);
         dtaVolumePanel.Rows.Add(dtaVolumePanel.Rows.Count, 3);
 
-        recVolumeScale = new Rectangle(recVolumePanel.X + intMenuButtonMargin, recVolumePanel.Y + 46, 55, intMenuButtonMaximumWidth);
+        recVolumeScale = new Rectangle(recVolumePanel.X + 10, recVolumePanel.Y + 46, 55, 200);
         aryVolumePanelRec.Add(recVolumeScale);
         dtaVolumePanel.Rows.Add(dtaVolumePanel.Rows.Count, 4);
       }
@@ -92,7 +92,7 @@ namespace VCCl2
         aryVolumePanelRec.Add(recVolumeMute);
         recVolumeOK = new Rectangle(recVolumePanel.X + 11, recVolumePanel.Y + 305, 52, 52);
         aryVolumePanelRec.Add(recVolumeOK);
-        recVolumeScale = new Rectangle(recVolumePanel.X + intMenuButtonMargin, recVolumePanel.Y + 46, 55, intMenuButtonMaximumWidth);
+        recVolumeScale = new Rectangle(recVolumePanel.X + 10, recVolumePanel.Y + 46, 55, 200);
         aryVolumePanelRec.Add(recVolumeScale);
       }
       catch (Exception ex)
@@ -167,7 +167,7 @@ namespace VCCl2
         t2dEnvironmentalLightingCheckHolder = t2dTransparent;
         recEnvironmentalLightingCheck = new Rectangle(recEnvironmentalLightingPanel.X + 61, recEnvironmentalLightingPanel.Y + 26, 48, 38);
 
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 60, recEnvironmentalLightingPanel.Y + 18, intMenuButtonHeight, intMenuButtonHeight);    // enable checkbox
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 60, recEnvironmentalLightingPanel.Y + 18, 50, 50);    // enable checkbox
         t2dEnvironmentalLightingKnob = Texture2D.FromFile(GraphicsDevice, GFX.GetTexture("EnvironmentalLightingKnob"));
         // The knob X maps a 0 to 255 level onto a 400 px track starting 26 px in. Level 0 gives
         // 26, 127.5 gives 226 and 255 gives 426. Convert.ToInt32 rounds instead of truncating.
@@ -176,14 +176,14 @@ namespace VCCl2
         dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 26 + ((GlobalVariables.dblEnvironmentalLightingDuskDawn / 255) * 400), recEnvironmentalLightingPanel.Y + 114, 56, 44);   // duskdawn knob
         // The slider area spans 420 px from 40, wider than the knob's travel, so a touch anywhere
         // along the track can be caught.
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 40, recEnvironmentalLightingPanel.Y + 107, 420, intMenuButtonHeight); // duskdawn area
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 40, recEnvironmentalLightingPanel.Y + 107, 420, 50); // duskdawn area
 
         recEnvironmentalLightingDayKnob = new Rectangle(Convert.ToInt32(recEnvironmentalLightingPanel.X + 26 + ((GlobalVariables.dblEnvironmentalLightingDay / 255) * 400)), recEnvironmentalLightingPanel.Y + 214, 56, 44);
         dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 26 + ((GlobalVariables.dblEnvironmentalLightingDay / 255) * 400), recEnvironmentalLightingPanel.Y + 214, 56, 44);   // day knob
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 40, recEnvironmentalLightingPanel.Y + 207, 420, intMenuButtonHeight); // day area
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 40, recEnvironmentalLightingPanel.Y + 207, 420, 50); // day area
 
         dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 26 + ((GlobalVariables.dblEnvironmentalLightingNight / 255) * 400), recEnvironmentalLightingPanel.Y + 314, 56, 44);   // night knob
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 40, recEnvironmentalLightingPanel.Y + 307, 420, intMenuButtonHeight);                                            // night area
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 40, recEnvironmentalLightingPanel.Y + 307, 420, 50);                                            // night area
 
         // Three digit slots per colour sit 32 px apart, matching the 32 px digit width. The red,
         // green and blue groups start 146 px apart.
@@ -201,19 +201,19 @@ namespace VCCl2
 
         // Each touch row covers one colour's three digits: 100 px from 2 px left of the first
         // slot.
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 66, recEnvironmentalLightingPanel.Y + 408, 100, intMenuButtonHeight);
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 212, recEnvironmentalLightingPanel.Y + 408, 100, intMenuButtonHeight);
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 358, recEnvironmentalLightingPanel.Y + 408, 100, intMenuButtonHeight);
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 66, recEnvironmentalLightingPanel.Y + 408, 100, 50);
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 212, recEnvironmentalLightingPanel.Y + 408, 100, 50);
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 358, recEnvironmentalLightingPanel.Y + 408, 100, 50);
 
         // These positions are absolute screen coordinates, not offsets from the panel.
         recEnvironmentalLightingPanelRInputPanel = new Rectangle(66, 460, t2dIncreaseDecreasePanel.Width, t2dIncreaseDecreasePanel.Height);
         recEnvironmentalLightingPanelGInputPanel = new Rectangle(212, 460, t2dIncreaseDecreasePanel.Width, t2dIncreaseDecreasePanel.Height);
         recEnvironmentalLightingPanelBInputPanel = new Rectangle(358, 460, t2dIncreaseDecreasePanel.Width, t2dIncreaseDecreasePanel.Height);
 
-        // The OK and Cancel touch rows are square, sized by intMenuButtonHeight, and placed 100 px
+        // The OK and Cancel touch rows are 50 px squares, placed 100 px
         // apart.
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 225, recEnvironmentalLightingPanel.Y + 487, intMenuButtonHeight, intMenuButtonHeight); // OK
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 325, recEnvironmentalLightingPanel.Y + 487, intMenuButtonHeight, intMenuButtonHeight); // Cancel
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 225, recEnvironmentalLightingPanel.Y + 487, 50, 50); // OK
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 325, recEnvironmentalLightingPanel.Y + 487, 50, 50); // Cancel
       }
       catch (Exception ex)
       {
@@ -241,15 +241,15 @@ namespace VCCl2
         // Clear the touch rows and rebuild them in the same order as in create, so each row index
         // keeps its meaning.
         dtaEnvironmentalLightingPanel.Rows.Clear();
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 60, recEnvironmentalLightingPanel.Y + 18, intMenuButtonHeight, intMenuButtonHeight);    // enable checkbox
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 60, recEnvironmentalLightingPanel.Y + 18, 50, 50);    // enable checkbox
         dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 26 + ((GlobalVariables.dblEnvironmentalLightingDuskDawn / 255) * 400), recEnvironmentalLightingPanel.Y + 114, 56, 44);   // duskdawn knob
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 40, recEnvironmentalLightingPanel.Y + 107, 420, intMenuButtonHeight); // duskdawn area
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 40, recEnvironmentalLightingPanel.Y + 107, 420, 50); // duskdawn area
 
         dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 26 + ((GlobalVariables.dblEnvironmentalLightingDay / 255) * 400), recEnvironmentalLightingPanel.Y + 214, 56, 44);   // day knob
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 40, recEnvironmentalLightingPanel.Y + 207, 420, intMenuButtonHeight); // day area
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 40, recEnvironmentalLightingPanel.Y + 207, 420, 50); // day area
 
         dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 26 + ((GlobalVariables.dblEnvironmentalLightingNight / 255) * 400), recEnvironmentalLightingPanel.Y + 314, 56, 44);   // night knob
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 40, recEnvironmentalLightingPanel.Y + 307, 420, intMenuButtonHeight);                                            // night area
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 40, recEnvironmentalLightingPanel.Y + 307, 420, 50);                                            // night area
 
         recEnvironmentalLightingRedDigitPlacement1 = new Rectangle(recEnvironmentalLightingPanel.X + 68, recEnvironmentalLightingPanel.Y + 411, 32, 44);
         recEnvironmentalLightingRedDigitPlacement2 = new Rectangle(recEnvironmentalLightingPanel.X + 100, recEnvironmentalLightingPanel.Y + 411, 32, 44);
@@ -263,12 +263,12 @@ namespace VCCl2
         recEnvironmentalLightingBlueDigitPlacement2 = new Rectangle(recEnvironmentalLightingPanel.X + 392, recEnvironmentalLightingPanel.Y + 411, 32, 44);
         recEnvironmentalLightingBlueDigitPlacement3 = new Rectangle(recEnvironmentalLightingPanel.X + 424, recEnvironmentalLightingPanel.Y + 411, 32, 44);
 
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 66, recEnvironmentalLightingPanel.Y + 408, 100, intMenuButtonHeight);
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 212, recEnvironmentalLightingPanel.Y + 408, 100, intMenuButtonHeight);
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 358, recEnvironmentalLightingPanel.Y + 408, 100, intMenuButtonHeight);
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 66, recEnvironmentalLightingPanel.Y + 408, 100, 50);
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 212, recEnvironmentalLightingPanel.Y + 408, 100, 50);
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 358, recEnvironmentalLightingPanel.Y + 408, 100, 50);
 
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 225, recEnvironmentalLightingPanel.Y + 487, intMenuButtonHeight, intMenuButtonHeight); // OK
-        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 325, recEnvironmentalLightingPanel.Y + 487, intMenuButtonHeight, intMenuButtonHeight); // Cancel
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 225, recEnvironmentalLightingPanel.Y + 487, 50, 50); // OK
+        dtaEnvironmentalLightingPanel.Rows.Add(recEnvironmentalLightingPanel.X + 325, recEnvironmentalLightingPanel.Y + 487, 50, 50); // Cancel
       }
       catch (Exception ex)
       {

@@ -351,9 +351,8 @@ namespace VCCl2
                 double dblAmmeterDegreeTemp = 0;
                 if (GlobalVariables.MyAlpha.intPARTIALPANELELECTRICAL == 0)
                 {
-                    // The landing light counts as four loads. The load total is multiplied by
-                    // intMenuButtonMargin.
-                    dblAmmeterDegreeTemp = ((GlobalVariables.MyAlpha.intLIGHTPANEL + GlobalVariables.MyAlpha.intLIGHTNAV + GlobalVariables.MyAlpha.intLIGHTBEACON + GlobalVariables.MyAlpha.intPITOTHEAT + GlobalVariables.MyAlpha.intLIGHTSTROBE + (GlobalVariables.MyAlpha.intLIGHTLANDING * 4) + GlobalVariables.MyAlpha.intLIGHTTAXI + intSeatBeltSign + intSmokingSign + GlobalVariables.MyAlpha.intAUTOPILOTMASTER) * intMenuButtonMargin);
+                    // The landing light counts as four loads. The load total is multiplied by 10.
+                    dblAmmeterDegreeTemp = ((GlobalVariables.MyAlpha.intLIGHTPANEL + GlobalVariables.MyAlpha.intLIGHTNAV + GlobalVariables.MyAlpha.intLIGHTBEACON + GlobalVariables.MyAlpha.intPITOTHEAT + GlobalVariables.MyAlpha.intLIGHTSTROBE + (GlobalVariables.MyAlpha.intLIGHTLANDING * 4) + GlobalVariables.MyAlpha.intLIGHTTAXI + intSeatBeltSign + intSmokingSign + GlobalVariables.MyAlpha.intAUTOPILOTMASTER) * 10);
 
                     var dblAmmeterDegreeTemp2 = 0.0;
                     // Below 12 V the voltage term is volts/16. From 12 V upward it is volts/48 +

@@ -493,7 +493,7 @@ namespace VCCl2
                                 aryCallSignRectangle.Add(new Rectangle(517, 0, 17, 28));
                                 break;
                             case "1":
-                                aryCallSignRectangle.Add(new Rectangle(534, 0, intMenuButtonMargin, 28));
+                                aryCallSignRectangle.Add(new Rectangle(534, 0, 10, 28));
                                 break;
                             case "2":
                                 aryCallSignRectangle.Add(new Rectangle(544, 0, 17, 28));

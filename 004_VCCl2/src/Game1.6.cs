@@ -405,7 +405,7 @@ namespace VCCl2
                 {
                     case ".":
                         recDigit = new Rectangle(
-                            ((intMenuButtonMargin + Convert.ToInt32(_strDigit.Substring(1, 1))) * _intWidth), 0,
+                            ((10 + Convert.ToInt32(_strDigit.Substring(1, 1))) * _intWidth), 0,
                             _intWidth, _intHeight);
                         break;
                     case "-":
@@ -476,7 +476,7 @@ namespace VCCl2
                         intGetDigit = 9;
                         break;
                     case "25":
-                        intGetDigit = intMenuButtonMargin;
+                        intGetDigit = 10;
                         break;
                     case "27":
                         intGetDigit = 11;
@@ -602,11 +602,10 @@ namespace VCCl2
             Rectangle recDigit = new Rectangle(0, 0, 0, 0);
             try
             {
-                // The glyph width comes from intMenuButtonHeight and the glyph height is fixed at
-                // 40.
+                // The glyph is 50 wide and its height is fixed at 40.
                 recDigit = new Rectangle(
-                    (Convert.ToInt32(_strDigit) * intMenuButtonHeight), 0,
-                    intMenuButtonHeight, 40);
+                    (Convert.ToInt32(_strDigit) * 50), 0,
+                    50, 40);
             }
             catch (System.Exception ex)
             {

@@ -29,7 +29,7 @@ namespace VCCl2
                         // The mouse offset from the track origin is scaled from a 400-pixel track
                         // to 0–255. For example, 200 px past the origin gives 200 / 400 * 255 =
                         // 127.5, which Convert.ToInt32 rounds to the even neighbour, 128.
-                        dblEnvironmentalLightingDuskDawnTemp = Convert.ToInt32(((Convert.ToDouble(_intMouseX) - (recEnvironmentalLightingPanel.X + intMenuButtonHeight)) / 400 * 255));
+                        dblEnvironmentalLightingDuskDawnTemp = Convert.ToInt32(((Convert.ToDouble(_intMouseX) - (recEnvironmentalLightingPanel.X + 50)) / 400 * 255));
                         // Dragging past either end of the track must not push the value outside
                         // 0–255, so it is clamped.
                         if (dblEnvironmentalLightingDuskDawnTemp < 0)
@@ -43,7 +43,7 @@ namespace VCCl2
                 else if (bolEnvironmentalLightingDuskDawnScalePress == true) // Scale
                 {
                     // A click on the scale jumps the value once to the clicked position.
-                    dblEnvironmentalLightingDuskDawnTemp = Convert.ToInt32(((Convert.ToDouble(_intMouseX) - (recEnvironmentalLightingPanel.X + intMenuButtonHeight)) / 400 * 255));
+                    dblEnvironmentalLightingDuskDawnTemp = Convert.ToInt32(((Convert.ToDouble(_intMouseX) - (recEnvironmentalLightingPanel.X + 50)) / 400 * 255));
                     if (dblEnvironmentalLightingDuskDawnTemp < 0)
                         dblEnvironmentalLightingDuskDawnTemp = 0;
                     else if (dblEnvironmentalLightingDuskDawnTemp > 255)
@@ -56,7 +56,7 @@ namespace VCCl2
                 {
                     if (_mstTemp.LeftButton == ButtonState.Pressed)
                     {
-                        dblEnvironmentalLightingDayTemp = Convert.ToInt32(((Convert.ToDouble(_intMouseX) - (recEnvironmentalLightingPanel.X + intMenuButtonHeight)) / 400 * 255));
+                        dblEnvironmentalLightingDayTemp = Convert.ToInt32(((Convert.ToDouble(_intMouseX) - (recEnvironmentalLightingPanel.X + 50)) / 400 * 255));
                         if (dblEnvironmentalLightingDayTemp < 0)
                             dblEnvironmentalLightingDayTemp = 0;
                         else if (dblEnvironmentalLightingDayTemp > 255)
@@ -67,7 +67,7 @@ namespace VCCl2
                 }
                 else if (bolEnvironmentalLightingDayScalePress == true) // Scale
                 {
-                    dblEnvironmentalLightingDayTemp = Convert.ToInt32(((Convert.ToDouble(_intMouseX) - (recEnvironmentalLightingPanel.X + intMenuButtonHeight)) / 400 * 255));
+                    dblEnvironmentalLightingDayTemp = Convert.ToInt32(((Convert.ToDouble(_intMouseX) - (recEnvironmentalLightingPanel.X + 50)) / 400 * 255));
                     if (dblEnvironmentalLightingDayTemp < 0)
                         dblEnvironmentalLightingDayTemp = 0;
                     else if (dblEnvironmentalLightingDayTemp > 255)
@@ -78,7 +78,7 @@ namespace VCCl2
                 {
                     if (_mstTemp.LeftButton == ButtonState.Pressed)
                     {
-                        dblEnvironmentalLightingNightTemp = Convert.ToInt32(((Convert.ToDouble(_intMouseX) - (recEnvironmentalLightingPanel.X + intMenuButtonHeight)) / 400 * 255));
+                        dblEnvironmentalLightingNightTemp = Convert.ToInt32(((Convert.ToDouble(_intMouseX) - (recEnvironmentalLightingPanel.X + 50)) / 400 * 255));
                         if (dblEnvironmentalLightingNightTemp < 0)
                             dblEnvironmentalLightingNightTemp = 0;
                         else if (dblEnvironmentalLightingNightTemp > 255)
@@ -89,7 +89,7 @@ namespace VCCl2
                 }
                 else if (bolEnvironmentalLightingNightScalePress == true) // Scale
                 {
-                    dblEnvironmentalLightingNightTemp = Convert.ToInt32(((Convert.ToDouble(_intMouseX) - (recEnvironmentalLightingPanel.X + intMenuButtonHeight)) / 400 * 255));
+                    dblEnvironmentalLightingNightTemp = Convert.ToInt32(((Convert.ToDouble(_intMouseX) - (recEnvironmentalLightingPanel.X + 50)) / 400 * 255));
                     if (dblEnvironmentalLightingNightTemp < 0)
                         dblEnvironmentalLightingNightTemp = 0;
                     else if (dblEnvironmentalLightingNightTemp > 255)

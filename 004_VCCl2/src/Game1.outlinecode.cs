@@ -429,46 +429,46 @@ namespace VCCl2
             switch (intMousePanelID)
             {
                 case 3:     // Input
-                    // The last argument differs between panel groups: 100, intMenuButtonHeight or
+                    // The last argument differs between panel groups: 100, 50 or
                     // 250. Moving a panel id to another group changes that value for it.
                     InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 100);
                     break;
                 case 4:     // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
 
                 case 10:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
                 case 11:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
                 case 12:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
                 case 13:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
                 case 14:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
                 case 15:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
                 case 16:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
                 case 17:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
                 case 18:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
                 case 19:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
                 case 20:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
 
                 // The ECU lever cases pass only the Y coordinate and no time.
@@ -512,10 +512,10 @@ namespace VCCl2
                     break;
 
                 case 38:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
                 case 39:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
 
                 // The starter panels pass 250, unlike the other input panels.
@@ -527,13 +527,13 @@ namespace VCCl2
                     break;
 
                 case 44:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
                 case 45:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
                 case 46:       // Input
-                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, Game1.intMenuButtonHeight);
+                    InputPanelClickContinue(_intMouseX, _intMouseY, _tspGameTime, 50);
                     break;
             }
         }

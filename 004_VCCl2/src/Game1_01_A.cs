@@ -179,10 +179,10 @@ namespace VCCl2
                     intElectric = 1;
                 }
 
-                // Re-evaluates the blinking light only once every intMenuButtonMargin + 1 calls,
-                // which sets the blink period.
+                // Re-evaluates the blinking light only once every 11 calls, which sets the blink
+                // period.
                 intGearRedLightCounter++;
-                if (intGearRedLightCounter > intMenuButtonMargin)
+                if (intGearRedLightCounter > 10)
                 {
                     intGearRedLightCounter = 0;
 

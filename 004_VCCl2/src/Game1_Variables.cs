@@ -217,10 +217,10 @@ namespace VCCl2
 
                 // This uses t2dIncreaseDecreasePanel's size, so that texture must already be
                 // loaded. If it is null, a NullReferenceException lands in the catch after every
-                // other DME field is set. The panel sits intMenuButtonHeight pixels to the right
+                // other DME field is set. The panel sits 50 pixels to the right
                 // of the knob's touch area, in unscaled pixels.
                 recInputPanelRadioDME = new Rectangle(
-                    recRadioDMEIndicatorKnob.X + intMenuButtonHeight,
+                    recRadioDMEIndicatorKnob.X + 50,
                     recRadioDMEIndicatorKnob.Y,
                     t2dIncreaseDecreasePanel.Width,
                     t2dIncreaseDecreasePanel.Height
