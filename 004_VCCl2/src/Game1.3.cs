@@ -360,11 +360,11 @@ namespace VCCl2
                     // 0.79.
                     if (GlobalVariables.MyAlpha.dblELECTRICALMAINBUSVOLTAGE < 12.0)
                     {
-                        dblAmmeterDegreeTemp2 = System.Convert.ToDouble(GlobalVariables.MyAlpha.dblELECTRICALMAINBUSVOLTAGE) / 16.0;
+                        dblAmmeterDegreeTemp2 = GlobalVariables.MyAlpha.dblELECTRICALMAINBUSVOLTAGE / 16.0;
                     }
                     else
                     {
-                        dblAmmeterDegreeTemp2 = System.Convert.ToDouble(GlobalVariables.MyAlpha.dblELECTRICALMAINBUSVOLTAGE) / 48.0 + 0.5;
+                        dblAmmeterDegreeTemp2 = GlobalVariables.MyAlpha.dblELECTRICALMAINBUSVOLTAGE / 48.0 + 0.5;
                     }
 
                     // Averages the load term with the voltage term before clamping.
