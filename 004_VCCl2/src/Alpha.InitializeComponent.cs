@@ -1,658 +1,415 @@
 using System;
-using System.Linq;
+using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using System.IO;
-using DevComponents.DotNetBar;
+ 
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Media;
+
+using Microsoft.FlightSimulator.SimConnect;
 
 namespace VCCl2
 {
     public partial class Alpha : Form
     {
         /// <summary>
-        /// Reads the profile named by GlobalVariables.strArg into dtaPanel and dtaControl. It keeps
-        /// one set of working values per Panel or Control element, checks them at the end tag, and
-        /// then resets them. A failure of the whole file sets bolContinueLoad to false and does not
-        /// throw.
+        /// Each member's value is the request ID passed to SimConnect. Replies carry that ID back,
+        /// which is how handlers tell requests apart.
         /// </summary>
-        private void LoadProfileXML()
+        enum DATA_REQUESTS
         {
-            GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [INFO] [70] Load profile XML." + System.Environment.NewLine;
+            REQUEST_1,
+        };
 
-            string strEdition_Load = "";
+        // this is how you declare a data structure so that
+        // simconnect knows how to fill it/read it.
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi, Pack = 1)]
+        struct Struct1
+        {
+            // this is how you declare a fixed size string
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 256)]
+            public String Title;
+            /// <summary>
+            /// SimConnect writes the values back to back in the order the fields were added to the
+            /// data definition. Field order and types here must match that order exactly, or every
+            /// later field is read from the wrong bytes. Each int is 4 bytes and must be requested
+            /// as a 32-bit integer; each double is 8 bytes and must be requested as a 64-bit float.
+            /// </summary>
+            public int UNITSOFMEASURE;
 
-            try
-            {
-                // Both tables are cleared first, so loading again replaces the earlier layout
-                // instead of adding rows to it.
-                dtaPanel.Rows.Clear();
-                dtaControl.Rows.Clear();
+            /// <summary>
+            /// Pack = 1 means no padding between fields. Title takes bytes 0–255 and UNITSOFMEASURE
+            /// takes 256–259, so this double starts at byte 260 rather than 264.
+            /// </summary>
+            public double INDICATEDALTITUDEf;
+            public double INDICATEDALTITUDEm;
 
-                // Load options panel data manually and then open xml file.
-                dtaPanel.Rows.Add(0, 0, true, "Options", "Options", 0.0f, 0.0f);  // PanelID 0 = Options panel.
+            public double KOHLSMANSETTINGHG;
+            public double KOHLSMANSETTINGMB;
+            public double AIRSPEEDINDICATED;
+            public double AIRSPEEDTRUE;
+            public double AIRSPEEDSELECTINDICATEDORTRUE;
+            public double VERTICAL_SPEED;
+            public int ENG_COMBUSTION;
+            public double ATTITUDEINDICATORPITCHDEGREES1;
+            public double ATTITUDEINDICATORBANKDEGREES1;
+            public double PLANEHEADINGDEGREESGYRO;
+            public double AUTOPILOTHEADINGLOCKDIR;
+            public double GYRODRIFTERROR;
+            public double RADIOHEIGHT;
+            public double DECISIONHEIGHT;
+            public double DELTAHEADINGRATE;
+            public double TURNCOORDINATORBALL;
+            public double ADFRADIAL;
+            public double NAVRADIAL;
 
-                // dtaGraphics must already be filled before this point. Control widths and heights
-                // come from that table, not from the file.
-                using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(GlobalVariables.strArg))
-                {
-                    // General use variables.
-                    int intControlID_Load = -1, intPanelID_Load = -1, intPanelIndex_Load = -1;
-                    int intControlX_Load = -1, intControlY_Load = -1, intControlW_Load = -1, intControlH_Load = -1, intControlSize_Load = -1, intControlZOrder_Load = -1;
+            public int NAVHASGLIDESLOPE1;
+            public int NAVHASNAV1;
+            public int NAVTOFROM1;
+            public int AVIONICSMASTERSWITCH;
+            public int PARTIALPANELELECTRICAL;
+            public int PARTIALPANELTURNCOORDINATOR;
+            public double NAVGSI1;
+            public int PARTIALPANELAVIONICS;
+            public int PARTIALPANELNAV1;
+            public double NAVCDI1;
+            public double NAVOBS1;
+            public double NAVOBS2;
+            public int NAVTOFROM2;
+            public int NAVHASNAV2;
+            public double NAVCDI2;
+            public int PARTIALPANELNAV2;
+            public int intCRASHSEQUENCE;
 
-                    bool blnPanelActive_Load = false;
-
-                    string strPanelName_Load = "";
-
-                    byte[] bytImage_Load = null;
-
-                    string strNode = "";
-
-                    // Once set, bolConfigure stays true for the rest of the file. Text is then
-                    // routed by the most recent Version, Panel or Control name held in
-                    // strConfigure.
-                    bool bolConfigure = false;
-
-                    string strConfigure = "";
-
-                    // These flags record a field that failed to parse and could not be given a
-                    // default. They reject only the current entry, and the end tag resets them.
-                    bool errorPanel = false, errorControl = false;
-
-                    while (reader.Read())
-                    {
-                        switch (reader.NodeType)
-                        {
-                            case System.Xml.XmlNodeType.Element: // The node is an Element.
-
-                                // strNode holds the innermost element that has started. Text that
-                                // follows it belongs to that field, such as Tag inside Panel.
-                                strNode = reader.Name;
-
-                                // Turn on Configure bool when getting to version, panel, or control nodes. This allows us to ignore other nodes.
-                                if ((reader.Name == "Version") || (reader.Name == "Panel") || (reader.Name == "Control"))
-                                {
-                                    bolConfigure = true;
-                                    strConfigure = reader.Name;
-                                }
-
-                                break;
-                            case System.Xml.XmlNodeType.Text: // Read the text in each element.
-
-                                // Text outside a Version, Panel or Control section is ignored
-                                // until one of those sections has been seen.
-                                if (bolConfigure)
-                                {
-                                    switch (strConfigure)
-                                    {
-                                        case "Version":
-
-                                            switch (strNode)
-                                            {
-                                                case "Edition":
-
-                                                    try
-                                                    {
-                                                        // Only the last Edition text read is kept. It is
-                                                        // checked against GlobalVariables.strEdition after
-                                                        // the whole file has been parsed.
-                                                        strEdition_Load = reader.Value;
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
-                                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [70]  Load profile XML (Version/Edition).  " + ex.Message + System.Environment.NewLine;
-                                                    }
-
-                                                    break;
-                                            }
-
-                                            break;
-                                        case "Panel":
-
-                                            switch (strNode)
-                                            {
-                                                case "Tag":
-
-                                                    try
-                                                    {
-                                                        // Panel and Control share intPanelID_Load. The reset
-                                                        // at each end tag stops a Panel's Tag from carrying
-                                                        // over into the next Control.
-                                                        intPanelID_Load = Convert.ToInt32(reader.Value);
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
-                                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [70]  Load profile XML (Panel/Tag).  " + ex.Message + System.Environment.NewLine;
-                                                        errorPanel = true;
-                                                    }
-
-                                                    break;
-                                                case "Index":
-
-                                                    try
-                                                    {
-                                                        intPanelIndex_Load = Convert.ToInt32(reader.Value);
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
-                                                        // An unreadable Index falls back to 9, which is the
-                                                        // top valid value. The panel is then still kept and
-                                                        // is stored with index 10.
-                                                        intPanelIndex_Load = 9;  // Bad Index assignment.  Continue with a default index.
-                                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [70]  Load profile XML (Panel/Index).  " + ex.Message + System.Environment.NewLine;
-                                                    }
-
-                                                    break;
-                                                case "Active":
-
-                                                    try
-                                                    {
-                                                        // Convert.ToBoolean accepts only "True" or "False",
-                                                        // in any case. Any other text, such as "1", throws
-                                                        // and falls back to an active panel.
-                                                        blnPanelActive_Load = Convert.ToBoolean(reader.Value);
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
-                                                        blnPanelActive_Load = true;
-                                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [70]  Load profile XML (Panel/Active).  " + ex.Message + System.Environment.NewLine;
-                                                    }
-
-                                                    break;
-                                                case "Name":
-
-                                                    try
-                                                    {
-                                                        strPanelName_Load = reader.Value;
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
-                                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [70]  Load profile XML (Panel/Name).  " + ex.Message + System.Environment.NewLine;
-                                                        errorPanel = true;
-                                                    }
-
-                                                    break;
-                                                case "Image":
-
-                                                    try
-                                                    {
-                                                        // Convert to binary.
-                                                        if (reader.Value == "")
-                                                        {
-                                                            bytImage_Load = null;
-                                                        }
-                                                        else
-                                                        {
-                                                            bytImage_Load = Convert.FromBase64String(reader.Value);
-                                                        }
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
-                                                        bytImage_Load = null;
-                                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [70]  Load profile XML (Panel/Image).  " + ex.Message + System.Environment.NewLine;
-                                                    }
-
-                                                    break;
-                                            }
-
-                                            break;
-                                        case "Control":
-
-                                            switch (strNode)
-                                            {
-                                                case "ControlID":
-
-                                                    try
-                                                    {
-                                                        intControlID_Load = Convert.ToInt32(reader.Value);
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
-                                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [70]  Load profile XML (Control/ControlID).  " + ex.Message + System.Environment.NewLine;
-                                                        errorControl = true;
-                                                    }
-
-                                                    break;
-                                                case "PanelID":
-
-                                                    try
-                                                    {
-                                                        intPanelID_Load = Convert.ToInt32(reader.Value);
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
-                                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [70]  Load profile XML (Control/PanelID).  " + ex.Message + System.Environment.NewLine;
-                                                        errorControl = true;
-                                                    }
-
-                                                    break;
-                                                case "X":
-
-                                                    try
-                                                    {
-                                                        intControlX_Load = Convert.ToInt32(reader.Value);
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
-                                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [70]  Load profile XML (Control/X).  " + ex.Message + System.Environment.NewLine;
-                                                        errorControl = true;
-                                                    }
-
-                                                    break;
-                                                case "Y":
-
-                                                    try
-                                                    {
-                                                        intControlY_Load = Convert.ToInt32(reader.Value);
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
-                                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [70]  Load profile XML (Control/Y).  " + ex.Message + System.Environment.NewLine;
-                                                        errorControl = true;
-                                                    }
-
-                                                    break;
-                                                case "Size":
-
-                                                    try
-                                                    {
-                                                        intControlSize_Load = Convert.ToInt32(reader.Value);
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
-                                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [70]  Load profile XML (Control/Size).  " + ex.Message + System.Environment.NewLine;
-                                                        errorControl = true;
-                                                    }
-
-                                                    break;
-                                                case "Order":
-
-                                                    try
-                                                    {
-                                                        // An unreadable Order falls back to 1, so a bad
-                                                        // stacking value does not reject the control.
-                                                        intControlZOrder_Load = Convert.ToInt32(reader.Value);
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
-                                                        intControlZOrder_Load = 1;
-                                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [70]  Load profile XML (Control/Order).  " + ex.Message + System.Environment.NewLine;
-                                                    }
-
-                                                    break;
-                                            }
-
-                                            break;
-                                    }
-                                }
-
-                                break;
-                            case System.Xml.XmlNodeType.EndElement: // The end of the element.
-
-                                if (reader.Name == strConfigure)
-                                {
-                                    switch (strConfigure)
-                                    {
-                                        case "Panel":
-
-                                            // Validate and add to database.
-                                            if ((intPanelID_Load > 0) && (intPanelID_Load < 11) && (intPanelIndex_Load > -1) && (intPanelIndex_Load < 10) && (strPanelName_Load != "") && (!errorPanel))
-                                            {
-                                                // The stored index is one more than the file Index,
-                                                // because the Options panel takes index 0. For
-                                                // example, file Index 0 is stored as 1 and Index 9
-                                                // as 10.
-                                                dtaPanel.Rows.Add(intPanelID_Load, intPanelIndex_Load + 1, blnPanelActive_Load, strPanelName_Load, strPanelName_Load, 0.0f, 0.0f, bytImage_Load);
-                                                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [INFO] [70]  Load profile XML.  Successful database add of panel.  PanelID = " + intPanelID_Load + System.Environment.NewLine;
-                                            }
-                                            else
-                                            {
-                                                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [UDO] [70]  Load profile XML.  Failed panel validation.  PanelID = " + intPanelID_Load + "|Index = " + intPanelIndex_Load + 1 + "|Active = " + blnPanelActive_Load.ToString() + "|Name = " + strPanelName_Load + "|NameDisplay = " + strPanelName_Load + "|NameX = 0|NameY = 0" + System.Environment.NewLine;
-                                            }
-
-                                            // Reset.
-                                            intPanelID_Load = -1;
-                                            intPanelIndex_Load = -1;
-                                            blnPanelActive_Load = false;
-                                            strPanelName_Load = "";
-                                            bytImage_Load = null;
-                                            errorPanel = false;
-
-                                            break;
-                                        case "Control":
-
-                                            // Derive size
-                                            System.Data.DataRow[] rowsGraphics = dtaGraphics.Select("[ControlID] = " + intControlID_Load, "", System.Data.DataViewRowState.CurrentRows);
-
-                                            if (rowsGraphics.Length > 0)
-                                            {
-                                                // The cast needs the Width and Height columns to
-                                                // hold int values. Any other type throws into the
-                                                // outer catch and stops the whole load.
-                                                intControlW_Load = (int)rowsGraphics[0]["Width"];
-                                                intControlH_Load = (int)rowsGraphics[0]["Height"];
-                                            }
-
-                                            // Validate and add to database.
-                                            if ((intControlID_Load != -1) && (intPanelID_Load > -1) && (intPanelID_Load < 11) && (intControlX_Load != -1) && (intControlY_Load != -1) && (intControlW_Load != -1) && (intControlH_Load != -1) && (intControlSize_Load > 0) && (intControlSize_Load < 6) && (intControlZOrder_Load != -1) && (!errorControl))
-                                            {
-                                                // A control is added even if no panel with its
-                                                // PanelID was loaded. This check tests only the
-                                                // range, not whether the panel exists.
-                                                dtaControl.Rows.Add(intControlID_Load, intPanelID_Load, intControlX_Load, intControlY_Load, intControlW_Load, intControlH_Load, intControlZOrder_Load, intControlSize_Load);
-                                                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [INFO] [70]  Load profile XML.  Successful database add of control.  PanelID = " + intPanelID_Load + "|ControlID = " + intControlID_Load + System.Environment.NewLine;
-                                            }
-                                            else
-                                            {
-                                                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [UDO] [70]  Load profile XML.  Failed control validation.  ControlID = " + intControlID_Load + "|PanelID = " + intPanelID_Load + 1 + "|X = " + intControlX_Load + "|Y = " + intControlY_Load + "|W = " + intControlW_Load + "|H = " + intControlH_Load + "|ZOrder = " + intControlZOrder_Load + "|Size = " + intControlSize_Load + System.Environment.NewLine;
-                                            }
-
-                                            // Reset.
-                                            intControlID_Load = -1;
-                                            intPanelID_Load = -1;
-                                            intControlX_Load = -1;
-                                            intControlY_Load = -1;
-                                            intControlW_Load = -1;
-                                            intControlH_Load = -1;
-                                            intControlSize_Load = -1;
-                                            intControlZOrder_Load = -1;
-                                            errorControl = false;
-
-                                            break;
-                                    }
-                                }
-
-                                break;
-                        }
-                    }
-                }
-
-                // Validate the type of file that is being opened (Edition + Version).
-                if (strEdition_Load == "" || strEdition_Load != GlobalVariables.strEdition)
-                {
-                    MessageBoxEx.Show("Invalid file.  The file you are attempting to open is not valid for this version of the " + GlobalVariables.strProgramName + ".  Program will exit.", GlobalVariables.strProgramName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [UDO] [70]  Load profile XML.  Version verification failed." + System.Environment.NewLine;
-                    bolContinueLoad = false;
-                }
-                else
-                {
-                    GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [INFO] [70]  Load profile XML.  Open successful." + System.Environment.NewLine;
-                }
-            }
-            catch (Exception ex)
-            {
-                // Any exception from opening or parsing the file, including malformed XML, ends up
-                // here. It stops the program load rather than continuing with a partial layout.
-                MessageBoxEx.Show("Profile failed to load.  Program will exit.  " + ex.Message, GlobalVariables.strProgramName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [70]  Load profile XML.  " + ex.Message + System.Environment.NewLine;
-                bolContinueLoad = false;
-            }
+            public double LOCALTIME;
+            public double ELECTRICALMAINBUSVOLTAGE;
+            public int LIGHTPANEL;
+            public int LIGHTNAV;
+            public int LIGHTBEACON;
+            public int PITOTHEAT;
+            public int LIGHTSTROBE;
+            public int LIGHTLANDING;
+            public int LIGHTTAXI;
+            public int AUTOPILOTMASTER;
+            public double AMBIENTTEMPERATURE;
+            public double HEADINGINDICATOR;
+            public double ATTITUDEINDICATORBANKDEGREES2;
+            public double ATTITUDEINDICATORPITCHDEGREES2;
+            public double AUTOPILOTPITCHHOLDREF;
+            public double GENERALENGRPM1;
+            public double GENERALENGRPM2;
+            public double ENGMANIFOLDPRESSURE1;
+            public double ENGMANIFOLDPRESSURE2;
+            public double GEARHANDLEPOSITION;
+            public double GEARLEFTPOSITION;
+            public double GEARRIGHTPOSITION;
+            public int PARTIALPANELENGINE1;
+            public int PARTIALPANELENGINE2;
+            public int TAILWHEELLOCKON;
+            public int CIRCUITGENERALPANELON;
+            public int ELECTRICALMASTERBATTERY;
+            public int FUELTANKSELECTOR1;
+            public int FUELTANKSELECTOR2;
+            public double RUDDERTRIM;
+            public double AILERONTRIM;
+            public int GENERALENGANTIICEPOSITION1;
+            public int GENERALENGANTIICEPOSITION2;
+            public double GENERALENGPROPELLERLEVERPOSITION1;
+            public double GENERALENGPROPELLERLEVERPOSITION2;
+            public double GENERALENGTHROTTLELEVERPOSITION1;
+            public double GENERALENGTHROTTLELEVERPOSITION2;
+            public double GENERALENGMIXTURELEVERPOSITION1;
+            public double GENERALENGMIXTURELEVERPOSITION2;
+            public double AMBIENTDENSITY;
+            public double ELEVATORTRIMPOSITION;
+            public double FUELTANKLEFTMAINLEVEL;
+            public double FUELTANKRIGHTMAINLEVEL;
+            public double FUELTANKCENTERLEVEL;
+            public double FUELTANKCENTER2LEVEL;
+            public double TRAILINGEDGEFLAPSLEFTPERCENT;
+            public double FLAPSHANDLEPERCENT;
+            public int BRAKEPARKINGPOSITION;
+            public int GPSDRIVESNAV1;
+            public int GPSISACTIVEWAYPOINT;
+            public double GPSWPDISTANCE;
+            public int NAVHASDME1;
+            public int NAVHASDME2;
+            public double NAVDME1;
+            public double NAVDME2;
+            public int MARKERSOUND;
+            public int CIRCUITAVIONICSON;
+            public double RECIPENGCOWLFLAPPOSITION1;
+            public double RECIPENGCOWLFLAPPOSITION2;
+            public int OUTERMARKER;
+            public int MIDDLEMARKER;
+            public int INNERMARKER;
+            public double ENGOILPRESSURE1;
+            public double ENGOILPRESSURE2;
+            public double GENERALENGFUELPRESSURE1;
+            public double GENERALENGFUELPRESSURE2;
+            public int AUTOCOORDINATION;
+            public int PARTIALPANELFUELINDICATOR;
+            public double RECIPENGCYLINDERHEADTEMPERATURE1;
+            public double RECIPENGCYLINDERHEADTEMPERATURE2;
+            public double ENGOILTEMPERATURE1;
+            public double ENGOILTEMPERATURE2;
+            public double RECIPCARBURETORTEMPERATURE1;
+            public double RECIPCARBURETORTEMPERATURE2;
+            public double ENGEXHAUSTGASTEMPERATURE1;
+            public double ENGEXHAUSTGASTEMPERATURE2;
+            public double NAVACTIVEFREQUENCY1;
+            public double NAVACTIVEFREQUENCY2;
+            public double COMACTIVEFREQUENCY1;
+            public double COMACTIVEFREQUENCY2;
+            public int NAVSOUND1;
+            public int NAVSOUND2;
+            public double ADFACTIVEFREQUENCY1;
+            public double ADFACTIVEFREQUENCY2;
+            public double ADFSIGNAL1;
+            public double ADFSIGNAL2;
+            public int COMTRANSMIT1;
+            public int COMTRANSMIT2;
+            /// <summary>
+            /// ATCID is a fixed 32-byte ANSI field stored inline in the struct. It holds at most 31
+            /// characters plus the terminator, and longer text is cut off. The requested string
+            /// size must also be 32, or the fields after it shift.
+            /// </summary>
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
+            public String ATCID;
+            public int PARTIALPANELHEADING;
+            public int PARTIALPANELADF;
+            public int PARTIALPANELPITOT;
+            public int PARTIALPANELAIRSPEED;
+            public int PARTIALPANELALTIMETER;
+            public int PARTIALPANELVERTICALVELOCITY;
+            public double WISKEYCOMPASSINDICATIONDEGREES;
+            public double CANOPYOPEN;
+            public int PROPDEICESWITCH;
+            public int RECIPENGPRIMER1;
+            public int RECIPENGPRIMER2;
+            public int GENERALENGFUELPUMPSWITCH1;
+            public int GENERALENGFUELPUMPSWITCH2;
+            public int GENERALENGGENERATORSWITCH1;
+            public int GENERALENGGENERATORSWITCH2;
+            public double ELECTRICALGENALTBUSAMPS1;
+            public double ELECTRICALGENALTBUSAMPS2;
+            public int RECIPENGRIGHTMAGNETO1;
+            public int RECIPENGRIGHTMAGNETO2;
+            public int RECIPENGLEFTMAGNETO1;
+            public int RECIPENGLEFTMAGNETO2;
+            public int MASTERIGNITIONSWITCH;
+            public int GENERALENGSTARTER1;
+            public int GENERALENGSTARTER2;
+            public int PROPFEATHERSWITCH1;
+            public int PROPFEATHERSWITCH2;
+            public int TIMEOFDAY;
+            public double AMBIENTWINDVELOCITY;
+            public double AMBIENTWINDDIRECTION;
+            public double MAGVAR;
         }
 
         /// <summary>
-        /// Loads the built-in Scale table into dtaScale. Each Scale element needs both ControlID
-        /// and cScale. A single bad entry stops the whole load and stops the program.
+        /// Data definition IDs: Struct1 is 0 and Struct2 is 1. SimConnect sees these numbers, so
+        /// adding a member before them changes them.
         /// </summary>
-        private void LoadScaleXML()
+        enum DEFINITIONS
         {
-            try
-            {
-                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [INFO] [80] Load scale XML." + System.Environment.NewLine;
+            Struct1,
+            Struct2,
+        }
 
-                int intControlID_Load = -1;
-                // -1 marks a value that has not been read. A cScale of exactly -1 in the data
-                // therefore looks like a missing value and fails validation.
-                double dblScale_Load = -1;
-
-                string strNode = "";
-
-                bool bolConfigure = false;
-
-                using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(VCCl2Data.Data.GetData("Scale")))
-                {
-                    while (reader.Read())
-                    {
-                        switch (reader.NodeType)
-                        {
-                            case System.Xml.XmlNodeType.Element: // The node is an Element.
-
-                                strNode = reader.Name;
-
-                                // Turn on Configure bool when getting to a scale node. This allows us to ignore other nodes.
-                                if (reader.Name == "Scale")
-                                {
-                                    bolConfigure = true;
-                                }
-
-                                break;
-                            case System.Xml.XmlNodeType.Text: // Read the text in each element.
-
-                                if (bolConfigure == true)
-                                {
-                                    switch (strNode)
-                                    {
-                                        case "ControlID":
-                                            try
-                                            {
-                                                intControlID_Load = Convert.ToInt32(reader.Value);
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [80] Load scale XML (ControlID).  " + ex.Message + System.Environment.NewLine;
-                                            }
-                                            break;
-                                        case "cScale":
-                                            try
-                                            {
-                                                dblScale_Load = Convert.ToDouble(reader.Value, System.Globalization.CultureInfo.InvariantCulture);
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [80] Load scale XML (Scale).  " + ex.Message + System.Environment.NewLine;
-                                            }
-                                            break;
-                                    }
-                                }
-
-                                break;
-                            case System.Xml.XmlNodeType.EndElement: // The end of the element.
-
-                                if (reader.Name == "Scale")
-                                {
-                                    // The return leaves the method at once. Rows added for earlier
-                                    // Scale elements stay in dtaScale, and the using block still
-                                    // disposes the reader.
-                                    if (intControlID_Load == -1 || dblScale_Load == -1)
-                                    {
-                                        MessageBoxEx.Show( "Error importing scale XML file.  Program will exit.", GlobalVariables.strProgramName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [UDO] [80] Load scale XML failed validation.  _intControlID = " + intControlID_Load + "|_dblScale = " + dblScale_Load.ToString() + System.Environment.NewLine;
-                                        bolContinueLoad = false;
-                                        return;
-                                    }
-
-                                    // Add valid data to dataTable.
-                                    dtaScale.Rows.Add(intControlID_Load, dblScale_Load);
-                                    GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [INFO] [80] Load scale XML.  Successful database add ControlID = " + intControlID_Load + System.Environment.NewLine;
-                                    // The reset makes each Scale element supply its own values
-                                    // rather than take them from the one before.
-                                    intControlID_Load = -1;
-                                    dblScale_Load = -1;
-                                }
-
-                                break;
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBoxEx.Show("Error importing scale XML file.  Program will exit." + System.Environment.NewLine + ex.Message, GlobalVariables.strProgramName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [80] Load scale XML.  " + ex.Message + System.Environment.NewLine;
-                bolContinueLoad = false;
-            }
+        enum GROUP
+        {
+            /// <summary>
+            /// 1900000000 is the value of SimConnect's standard group priority.
+            /// </summary>
+            ID_PRIORITY_STANDARD = 1900000000
         }
 
         /// <summary>
-        /// Loads the built-in touch-region table into dtaInputRegion. All seven fields are required
-        /// for every InputRegion. One missing or unreadable field stops the load and stops the
-        /// program.
+        /// Client event IDs are numbered 0, 1, 2… in declaration order, so KEYKOHLSMANDEC is 0.
+        /// Inserting or removing a member renumbers every event after it, which breaks any mapping
+        /// made by number. New events belong at the end.
         /// </summary>
-        private void LoadInputRegionXML()
+        enum EVENTS
         {
-            try
-            {
-                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [INFO] [90] Load input region XML." + System.Environment.NewLine;
+            KEYKOHLSMANDEC, 
+            KEYKOHLSMANINC, 
+            KEYGYRODRIFTINC, 
+            KEYGYRODRIFTDEC, 
+            KEYHEADINGBUGINC, 
+            KEYHEADINGBUGDEC, 
+            KEYDECISIONHEIGHTINC, 
+            KEYDECISIONHEIGHTDEC, 
+            KEYVOR1OBIINC, 
+            KEYVOR1OBIDEC, 
+            KEYVOR2OBIINC, 
+            KEYVOR2OBIDEC, 
+            SIMSTATUS, 
+            PAUSE, 
+            KEYAPMASTER, 
+            KEYAPPITCHREFINCUP, 
+            KEYAPPITCHREFINCDN, 
+            KEYTOGGLEATTITUDECAGE, 
+            KEYGEARTOGGLE, 
+            KEYTOGGLETAILWHEELLOCK, 
+            KEYFUELSELECTOROFF, 
+            KEYFUELSELECTOR2OFF, 
+            KEYFUELSELECTORLEFT, 
+            KEYFUELSELECTOR2LEFT, 
+            KEYFUELSELECTORRIGHT, 
+            KEYFUELSELECTOR2RIGHT, 
+            KEYFUELSELECTORCENTER, 
+            KEYFUELSELECTOR2CENTER, 
+            KEYFUELSELECTORSET, 
+            KEYFUELSELECTOR2SET, 
+            KEYRUDDERTRIMLEFT, 
+            KEYRUDDERTRIMRIGHT, 
+            KEYAILERONTRIMLEFT, 
+            KEYAILERONTRIMRIGHT, 
+            KEYANTIICETOGGLEENG1, 
+            KEYANTIICETOGGLEENG2, 
+            KEYPROPPITCH1SET, 
+            KEYPROPPITCH2SET, 
+            KEYTHROTTLE1SET, 
+            KEYTHROTTLE2SET, 
+            KEYMIXTURE1SET, 
+            KEYMIXTURE2SET, 
+            KEYELEVTRIMUP, 
+            KEYELEVTRIMDN, 
+            KEYFLAPSDECR, 
+            KEYFLAPSINCR, 
+            KEYPARKINGBRAKES, 
+            KEYMARKERSOUNDTOGGLE, 
+            KEYSPOILERSSET, 
+            KEYCOWLFLAP1SET, 
+            KEYCOWLFLAP2SET, 
+            KEY_AUTOCOORD_TOGGLE, 
+            // radio_stuff
+            KEY_NAV1_RADIO_WHOLE_DEC, 
+            KEY_NAV1_RADIO_WHOLE_INC, 
+            KEY_NAV1_RADIO_FRACT_DEC, 
+            KEY_NAV1_RADIO_FRACT_INC, 
+            KEY_NAV2_RADIO_WHOLE_DEC, 
+            KEY_NAV2_RADIO_WHOLE_INC, 
+            KEY_NAV2_RADIO_FRACT_DEC, 
+            KEY_NAV2_RADIO_FRACT_INC, 
+            KEY_COM_RADIO_WHOLE_DEC, 
+            KEY_COM_RADIO_WHOLE_INC, 
+            KEY_COM_RADIO_FRACT_DEC, 
+            KEY_COM_RADIO_FRACT_INC, 
+            KEY_COM2_RADIO_WHOLE_DEC, 
+            KEY_COM2_RADIO_WHOLE_INC, 
+            KEY_COM2_RADIO_FRACT_DEC, 
+            KEY_COM2_RADIO_FRACT_INC, 
+            KEY_RADIO_VOR1_IDENT_TOGGLE, 
+            KEY_RADIO_VOR2_IDENT_TOGGLE, 
+            KEY_ADF_COMPLETE_SET, 
+            KEY_ADF2_COMPLETE_SET, 
+            KEY_RADIO_ADF_IDENT_DISABLE, 
+            KEY_RADIO_ADF_IDENT_ENABLE, 
+            KEY_RADIO_ADF2_IDENT_DISABLE, 
+            KEY_RADIO_ADF2_IDENT_ENABLE, 
+            KEY_COM1_TRANSMIT_SELECT, 
+            KEY_COM2_TRANSMIT_SELECT, 
+            KEY_TOGGLE_AIRCRAFT_EXIT, 
+            // switch_toggles
+            KEY_TOGGLE_BEACON_LIGHTS, 
+            KEY_TOGGLE_NAV_LIGHTS, 
+            KEY_LANDING_LIGHTS_TOGGLE, 
+            KEY_TOGGLE_PROPELLER_DEICE, 
+            KEY_PITOT_HEAT_TOGGLE, 
+            KEY_PANEL_LIGHTS_TOGGLE, 
+            KEY_TOGGLE_PRIMER1, 
+            KEY_TOGGLE_PRIMER2, 
+            KEY_TOGGLE_ELECT_FUEL_PUMP1, 
+            KEY_TOGGLE_ELECT_FUEL_PUMP2, 
+            KEY_TOGGLE_AVIONICS_MASTER, 
+            KEY_TOGGLE_ALTERNATOR1, 
+            KEY_TOGGLE_ALTERNATOR2, 
+            KEY_TOGGLE_MASTER_BATTERY, 
+            KEY_TOGGLE_STARTER1, 
+            KEY_TOGGLE_STARTER2, 
+            KEY_TOGGLE_MASTER_IGNITION_SWITCH, 
+            // switch_selects
+            KEY_MAGNETO1_OFF, 
+            KEY_MAGNETO1_RIGHT, 
+            KEY_MAGNETO1_LEFT, 
+            KEY_MAGNETO1_BOTH, 
+            KEY_MAGNETO2_OFF, 
+            KEY_MAGNETO2_RIGHT, 
+            KEY_MAGNETO2_LEFT, 
+            KEY_MAGNETO2_BOTH, 
+            KEY_TOGGLE_FEATHER_SWITCH_1, 
+            KEY_TOGGLE_FEATHER_SWITCH_2
+        }
 
-                int intIndex_Load = -1;
-                int intControlID_Load = -1;
-                int intRegionX_Load = -1;
-                int intRegionY_Load = -1;
-                int intRegionW_Load = -1;
-                int intRegionH_Load = -1;
-                // Scale here is read as an integer, unlike the double cScale in the scale table. A
-                // fractional value would throw and leave -1.
-                int intRegionScale_Load = -1;
+        /// <summary>
+        /// The container owns the timer, so disposing the container stops the timer and frees it.
+        /// </summary>
+        private System.ComponentModel.IContainer components;
+        /// <summary>
+        /// The timer does not tick until it is started. No Interval is set here, so it ticks at the
+        /// default of every 100 ms.
+        /// </summary>
+        private Timer tmrStart;
+        /// <summary>
+        /// The picture box is docked to fill the form, so its mouse enter and leave events fire
+        /// when the pointer crosses the edge of the client area.
+        /// </summary>
+        public PictureBox picSurface;
+        /// <summary>
+        /// Opacity 0 keeps the form invisible when it is first shown, until Opacity is raised.
+        /// Manual start position places the form at Location instead of letting Windows pick a
+        /// spot. MinimumSize stops the user from resizing below 800×600, and the starting client
+        /// area is 1024×768. Layout stays suspended while the picture box is added and docked, so
+        /// only one layout pass happens. ResumeLayout(false) then skips an extra layout pass right
+        /// away.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Alpha));
+            this.picSurface = new System.Windows.Forms.PictureBox();
+            this.tmrStart = new System.Windows.Forms.Timer(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.picSurface)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // picSurface
+            // 
+            this.picSurface.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.picSurface.Location = new System.Drawing.Point(0, 0);
+            this.picSurface.Name = "picSurface";
+            this.picSurface.Size = new System.Drawing.Size(1024, 768);
+            this.picSurface.TabIndex = 0;
+            this.picSurface.TabStop = false;
+            this.picSurface.MouseLeave += new System.EventHandler(this.picSurface_MouseLeave);
+            this.picSurface.MouseEnter += new System.EventHandler(this.picSurface_MouseEnter);
+            this.tmrStart.Tick += new System.EventHandler(this.tmrStart_Tick);
+            // 
+            // Alpha
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1024, 768);
+            this.Controls.Add(this.picSurface);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MinimumSize = new System.Drawing.Size(800, 600);
+            this.Name = "Alpha";
+            this.Opacity = 0D;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+            this.Load += new System.EventHandler(this.Alpha_Load);
+            this.SizeChanged += new System.EventHandler(this.Alpha_SizeChanged);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Alpha_FormClosed);
+            this.Move += new System.EventHandler(this.Alpha_Move);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Alpha_FormClosing);
+            this.ResizeEnd += new System.EventHandler(this.Alpha_ResizeEnd);
+            ((System.ComponentModel.ISupportInitialize)(this.picSurface)).EndInit();
+            this.ResumeLayout(false);
 
-                string strNode = "";
-
-                bool bolConfigure = false;
-
-                using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(VCCl2Data.Data.GetData("InputRegion")))
-                {
-                    while (reader.Read())
-                    {
-                        switch (reader.NodeType)
-                        {
-                            case System.Xml.XmlNodeType.Element: // The node is an Element.
-
-                                strNode = reader.Name;
-
-                                // Turn on Configure bool when getting to an input region node. This allows us to ignore other nodes.
-                                if (reader.Name == "InputRegion")
-                                {
-                                    bolConfigure = true;
-                                }
-
-                                break;
-                            case System.Xml.XmlNodeType.Text: // Read the text in each element.
-
-                                if (bolConfigure == true)
-                                {
-                                    switch (strNode)
-                                    {
-                                        case "Index":
-                                            try
-                                            {
-                                                intIndex_Load = Convert.ToInt32(reader.Value);
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [90] Load input region XML (Index).  " + ex.Message + System.Environment.NewLine;
-                                            }
-                                            break;
-                                        case "ControlID":
-                                            try
-                                            {
-                                                intControlID_Load = Convert.ToInt32(reader.Value);
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [90] Load input region XML (ControlID).  " + ex.Message + System.Environment.NewLine;
-                                            }
-                                            break;
-                                        case "X":
-                                            try
-                                            {
-                                                intRegionX_Load = Convert.ToInt32(reader.Value);
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [90] Load input region XML (X).  " + ex.Message + System.Environment.NewLine;
-                                            }
-                                            break;
-                                        case "Y":
-                                            try
-                                            {
-                                                intRegionY_Load = Convert.ToInt32(reader.Value);
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [90] Load input region XML (Y).  " + ex.Message + System.Environment.NewLine;
-                                            }
-                                            break;
-                                        case "W":
-                                            try
-                                            {
-                                                intRegionW_Load = Convert.ToInt32(reader.Value);
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [90] Load input region XML (W).  " + ex.Message + System.Environment.NewLine;
-                                            }
-                                            break;
-                                        case "H":
-                                            try
-                                            {
-                                                intRegionH_Load = Convert.ToInt32(reader.Value);
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [90] Load input region XML (H).  " + ex.Message + System.Environment.NewLine;
-                                            }
-                                            break;
-                                        case "Scale":
-                                            try
-                                            {
-                                                intRegionScale_Load = Convert.ToInt32(reader.Value);
-                                            }
-                                            catch (Exception ex)
-                                            {
-                                                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [90] Load input region XML (Scale).  " + ex.Message + System.Environment.NewLine;
-                                            }
-                                            break;
-                                    }
-                                }
-
-                                break;
-                            case System.Xml.XmlNodeType.EndElement: // The end of the element.
-
-                                if (reader.Name == "InputRegion")
-                                {
-                                    // A field that failed to parse stays -1 and lands here. A real
-                                    // value of -1 is rejected in the same way.
-                                    if (intIndex_Load == -1 || intControlID_Load == -1 || intRegionX_Load == -1 || intRegionY_Load == -1 || intRegionW_Load == -1 || intRegionH_Load == -1 || intRegionScale_Load == -1)
-                                    {
-                                        MessageBoxEx.Show( "Error importing input region XML file.  Program will exit.", GlobalVariables.strProgramName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                        GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [UDO] [90] Load input region XML failed validation.  _intControlID = " + intControlID_Load + "|_intIndex = " + intIndex_Load + System.Environment.NewLine;
-                                        bolContinueLoad = false;
-                                        // Returning here leaves earlier regions in dtaInputRegion.
-                                        // bolContinueLoad is what tells the caller to stop.
-                                        return;
-                                    }
-
-                                    // Add valid data to dataTable.
-                                    dtaInputRegion.Rows.Add(intIndex_Load, intControlID_Load, intRegionX_Load, intRegionY_Load, intRegionW_Load, intRegionH_Load, intRegionScale_Load);
-                                    GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [INFO] [90] Load input region XML.  Successful database add ControlID = " + intControlID_Load + "|Index = " + intIndex_Load + System.Environment.NewLine;
-                                    // All fields are reset so that the next InputRegion cannot
-                                    // pass validation using values left over from this one.
-                                    intIndex_Load = -1;
-                                    intControlID_Load = -1;
-                                    intRegionX_Load = -1;
-                                    intRegionY_Load = -1;
-                                    intRegionW_Load = -1;
-                                    intRegionH_Load = -1;
-                                    intRegionScale_Load = -1;
-                                }
-
-                                break;
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBoxEx.Show("Error importing input region XML file.  Program will exit." + System.Environment.NewLine + ex.Message, GlobalVariables.strProgramName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                GlobalVariables.strLog = GlobalVariables.strLog + System.DateTime.Now + "  [ERROR] [90] Load input region XML.  " + ex.Message + System.Environment.NewLine;
-                bolContinueLoad = false;
-            }
         }
     }
 }
