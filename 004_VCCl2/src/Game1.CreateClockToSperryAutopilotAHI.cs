@@ -19,10 +19,9 @@ namespace VCCl2
     {
         #region Private Methods
         /// <summary>
-        /// Lays out the clock from the layout tables for one control and one size. Panel positions
-        /// scale by fltECUScaleIndicator, but panel sizes and indicator offsets scale by this
-        /// size's own Scale. For example, an X of 100 at fltECUScaleIndicator 0.5 lands at 50,
-        /// while a W of 200 at Scale 0.75 becomes 150.
+        /// Lays out the clock from the layout tables for one control and one size. Panel positions,
+        /// panel sizes and indicator offsets scale by this size's own Scale. For example, at Scale
+        /// 0.75 an X of 100 lands at 75 and a W of 200 becomes 150.
         /// </summary>
         private void ClockCreateData(int _intControlID, int _intSize)
         {
@@ -48,10 +47,10 @@ namespace VCCl2
                 fltClockScale = (float)drScale[0]["Scale"];
 
                 //Initialize control panel recs
-                recClockPanel1 = new Rectangle(Convert.ToInt32((int)drControlPanel[0]["X"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[0]["Y"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[0]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["H"] * (float)drScale[0]["Scale"]));
+                recClockPanel1 = new Rectangle(Convert.ToInt32((int)drControlPanel[0]["X"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["Y"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["H"] * (float)drScale[0]["Scale"]));
                 // A second panel row is required; with only one row for this control the rectangle
                 // cannot be built and the indicators below are never set.
-                recClockPanel2 = new Rectangle(Convert.ToInt32((int)drControlPanel[1]["X"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[1]["Y"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[1]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["H"] * (float)drScale[0]["Scale"]));
+                recClockPanel2 = new Rectangle(Convert.ToInt32((int)drControlPanel[1]["X"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["Y"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["H"] * (float)drScale[0]["Scale"]));
 
                 //Initialize control indicator recs
                 vc4ClockIndicator1 = new Vector4((float)drControlIndicator[0]["vX1"] * (float)drScale[0]["Scale"], (float)drControlIndicator[0]["vY1"] * (float)drScale[0]["Scale"], (float)drControlIndicator[0]["vX2"], (float)drControlIndicator[0]["vY2"]);
@@ -118,9 +117,9 @@ namespace VCCl2
                 fltAmmeterScale = (float)drScale[0]["Scale"];
 
                 //Initialize control panel recs
-                recAmmeterPanel1 = new Rectangle(Convert.ToInt32((int)drControlPanel[0]["X"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[0]["Y"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[0]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["H"] * (float)drScale[0]["Scale"]));
+                recAmmeterPanel1 = new Rectangle(Convert.ToInt32((int)drControlPanel[0]["X"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["Y"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["H"] * (float)drScale[0]["Scale"]));
                 // Needs at least two panel rows for this control.
-                recAmmeterPanel2 = new Rectangle(Convert.ToInt32((int)drControlPanel[1]["X"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[1]["Y"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[1]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["H"] * (float)drScale[0]["Scale"]));
+                recAmmeterPanel2 = new Rectangle(Convert.ToInt32((int)drControlPanel[1]["X"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["Y"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["H"] * (float)drScale[0]["Scale"]));
 
                 //Initialize control indicator recs
                 vc4AmmeterIndicator1 = new Vector4((float)drControlIndicator[0]["vX1"] * (float)drScale[0]["Scale"], (float)drControlIndicator[0]["vY1"] * (float)drScale[0]["Scale"], (float)drControlIndicator[0]["vX2"], (float)drControlIndicator[0]["vY2"]);
@@ -179,9 +178,9 @@ namespace VCCl2
                 fltVoltmeterScale = (float)drScale[0]["Scale"];
 
                 //Initialize control panel recs
-                recVoltmeterPanel1 = new Rectangle(Convert.ToInt32((int)drControlPanel[0]["X"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[0]["Y"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[0]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["H"] * (float)drScale[0]["Scale"]));
+                recVoltmeterPanel1 = new Rectangle(Convert.ToInt32((int)drControlPanel[0]["X"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["Y"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["H"] * (float)drScale[0]["Scale"]));
                 // Needs at least two panel rows for this control.
-                recVoltmeterPanel2 = new Rectangle(Convert.ToInt32((int)drControlPanel[1]["X"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[1]["Y"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[1]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["H"] * (float)drScale[0]["Scale"]));
+                recVoltmeterPanel2 = new Rectangle(Convert.ToInt32((int)drControlPanel[1]["X"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["Y"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["H"] * (float)drScale[0]["Scale"]));
 
                 //Initialize control indicator recs
                 vc4VoltmeterIndicator1 = new Vector4((float)drControlIndicator[0]["vX1"] * (float)drScale[0]["Scale"], (float)drControlIndicator[0]["vY1"] * (float)drScale[0]["Scale"], (float)drControlIndicator[0]["vX2"], (float)drControlIndicator[0]["vY2"]);
@@ -238,9 +237,9 @@ namespace VCCl2
                 fltOATScale = (float)drScale[0]["Scale"];
 
                 //Initialize control panel recs
-                recOATPanel1 = new Rectangle(Convert.ToInt32((int)drControlPanel[0]["X"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[0]["Y"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[0]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["H"] * (float)drScale[0]["Scale"]));
+                recOATPanel1 = new Rectangle(Convert.ToInt32((int)drControlPanel[0]["X"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["Y"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["H"] * (float)drScale[0]["Scale"]));
                 // Needs at least two panel rows for this control.
-                recOATPanel2 = new Rectangle(Convert.ToInt32((int)drControlPanel[1]["X"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[1]["Y"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[1]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["H"] * (float)drScale[0]["Scale"]));
+                recOATPanel2 = new Rectangle(Convert.ToInt32((int)drControlPanel[1]["X"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["Y"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[1]["H"] * (float)drScale[0]["Scale"]));
 
                 //Initialize control indicator recs
                 vc4OATIndicator1 = new Vector4((float)drControlIndicator[0]["vX1"] * (float)drScale[0]["Scale"], (float)drControlIndicator[0]["vY1"] * (float)drScale[0]["Scale"], (float)drControlIndicator[0]["vX2"], (float)drControlIndicator[0]["vY2"]);
@@ -307,7 +306,7 @@ namespace VCCl2
                 fltSperryAutopilotCompassScale = (float)drScale[0]["Scale"];
 
                 //Initialize control panel recs
-                recSperryAutopilotCompassPanel1 = new Rectangle(Convert.ToInt32((int)drControlPanel[0]["X"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[0]["Y"] * fltECUScaleIndicator), Convert.ToInt32((int)drControlPanel[0]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["H"] * (float)drScale[0]["Scale"]));
+                recSperryAutopilotCompassPanel1 = new Rectangle(Convert.ToInt32((int)drControlPanel[0]["X"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["Y"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["W"] * (float)drScale[0]["Scale"]), Convert.ToInt32((int)drControlPanel[0]["H"] * (float)drScale[0]["Scale"]));
 
                 //Initialize control indicator recs
                 vc4SperryAutopilotCompassIndicator1Top = new Vector4((float)drControlIndicator[0]["vX1"] * (float)drScale[0]["Scale"], (float)drControlIndicator[0]["vY1"] * (float)drScale[0]["Scale"], (float)drControlIndicator[0]["vX2"], (float)drControlIndicator[0]["vY2"]);

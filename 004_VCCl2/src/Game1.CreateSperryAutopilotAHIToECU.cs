@@ -241,10 +241,7 @@ namespace VCCl2
                 DataRow[] indicatorRows = GlobalVariables.MyAlpha.dtaControlIndicator.Select("[ControlID] = " + _intControlID, "[Index]", DataViewRowState.CurrentRows);
                 DataRow[] scaleRows = GlobalVariables.MyAlpha.dtaScale.Select("[ControlID] = " + _intSize, "", DataViewRowState.CurrentRows);
 
-                // X and Y are multiplied by fltECUScaleIndicator rather than this control's scale,
-                // so the result depends on that field being set before this call. W and H use the
-                // size scale. For example, X = 40 with an ECU scale of 0.5 gives 20.
-                recGearLightsPanel1 = new Rectangle(Convert.ToInt32((int)panelRows[0]["X"] * fltECUScaleIndicator), Convert.ToInt32((int)panelRows[0]["Y"] * fltECUScaleIndicator), Convert.ToInt32((int)panelRows[0]["W"] * (float)scaleRows[0]["Scale"]), Convert.ToInt32((int)panelRows[0]["H"] * (float)scaleRows[0]["Scale"]));
+                recGearLightsPanel1 = new Rectangle(Convert.ToInt32((int)panelRows[0]["X"] * (float)scaleRows[0]["Scale"]), Convert.ToInt32((int)panelRows[0]["Y"] * (float)scaleRows[0]["Scale"]), Convert.ToInt32((int)panelRows[0]["W"] * (float)scaleRows[0]["Scale"]), Convert.ToInt32((int)panelRows[0]["H"] * (float)scaleRows[0]["Scale"]));
 
                 float scale = (float)scaleRows[0]["Scale"];
                 // All four components are scaled, so these are rectangles in panel pixels. Three
