@@ -80,7 +80,6 @@ namespace VCCl2
                 // size-independent values and not as pixel sizes.
                 vc4ECUIndicatorPropLeft = new Vector4((float)dtrIndicator[8]["vX1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[8]["vY1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[8]["vX2"], (float)dtrIndicator[8]["vY2"]);
                 vc4ECUIndicatorPropRight = new Vector4((float)dtrIndicator[9]["vX1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[9]["vY1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[9]["vX2"], (float)dtrIndicator[9]["vY2"]);
-                // The PropLink rectangle is read from row position 10.
                 recECUIndicatorPropLink = new Rectangle(Convert.ToInt32((float)dtrIndicator[10]["vX1"] * (float)dtrScale[0]["Scale"]), Convert.ToInt32((float)dtrIndicator[10]["vY1"] * (float)dtrScale[0]["Scale"]), Convert.ToInt32((float)dtrIndicator[10]["vX2"] * (float)dtrScale[0]["Scale"]), Convert.ToInt32((float)dtrIndicator[10]["vY2"] * (float)dtrScale[0]["Scale"]));
                 vc4ECUIndicatorThrottleLeft = new Vector4((float)dtrIndicator[11]["vX1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[11]["vY1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[11]["vX2"], (float)dtrIndicator[11]["vY2"]);
                 vc4ECUIndicatorThrottleRight = new Vector4((float)dtrIndicator[12]["vX1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[12]["vY1"] * (float)dtrScale[0]["Scale"], (float)dtrIndicator[12]["vX2"], (float)dtrIndicator[12]["vY2"]);
@@ -103,7 +102,6 @@ namespace VCCl2
                 recECUInputRegion7 = new Rectangle((int)dtrInputRegion[7]["X"], (int)dtrInputRegion[7]["Y"], (int)dtrInputRegion[7]["W"], (int)dtrInputRegion[7]["H"]);
                 recECUInputRegion8 = new Rectangle((int)dtrInputRegion[8]["X"], (int)dtrInputRegion[8]["Y"], (int)dtrInputRegion[8]["W"], (int)dtrInputRegion[8]["H"]);
                 recECUInputRegion9 = new Rectangle((int)dtrInputRegion[9]["X"], (int)dtrInputRegion[9]["Y"], (int)dtrInputRegion[9]["W"], (int)dtrInputRegion[9]["H"]);
-                // Like the PropLink indicator above, this input region is read from row position 10.
                 recECUInputRegion10 = new Rectangle((int)dtrInputRegion[10]["X"], (int)dtrInputRegion[10]["Y"], (int)dtrInputRegion[10]["W"], (int)dtrInputRegion[10]["H"]);
                 recECUInputRegion11 = new Rectangle((int)dtrInputRegion[11]["X"], (int)dtrInputRegion[11]["Y"], (int)dtrInputRegion[11]["W"], (int)dtrInputRegion[11]["H"]);
                 recECUInputRegion12 = new Rectangle((int)dtrInputRegion[12]["X"], (int)dtrInputRegion[12]["Y"], (int)dtrInputRegion[12]["W"], (int)dtrInputRegion[12]["H"]);

@@ -201,8 +201,6 @@ namespace VCCl2
                             recSperryAutopilotCompassParent = new Rectangle((int)drControlCurrentDisplay[i]["X"], (int)drControlCurrentDisplay[i]["Y"],
                             System.Convert.ToInt32((int)drControlCurrentDisplay[i]["W"] * (float)drScale[0]["Scale"]), System.Convert.ToInt32((int)drControlCurrentDisplay[i]["H"] * (float)drScale[0]["Scale"]));
 
-                            // The first compass row uses region number 10. The next two rows use
-                            // the literals 11 and 12.
                             dtaMainClick.Rows.Add(recSperryAutopilotCompassParent.X + recSperryAutopilotCompassHeadingInputRegion.X, recSperryAutopilotCompassParent.Y + recSperryAutopilotCompassHeadingInputRegion.Y, recSperryAutopilotCompassHeadingInputRegion.Width, recSperryAutopilotCompassHeadingInputRegion.Height, 10);
                             dtaMainClick.Rows.Add(recSperryAutopilotCompassParent.X + recSperryAutopilotCompassOnOffInputRegion.X, recSperryAutopilotCompassParent.Y + recSperryAutopilotCompassOnOffInputRegion.Y, recSperryAutopilotCompassOnOffInputRegion.Width, recSperryAutopilotCompassOnOffInputRegion.Height, 11); 
                             dtaMainClick.Rows.Add(recSperryAutopilotCompassParent.X + recSperryAutopilotCompassHeading2InputRegion.X, recSperryAutopilotCompassParent.Y + recSperryAutopilotCompassHeading2InputRegion.Y, recSperryAutopilotCompassHeading2InputRegion.Width, recSperryAutopilotCompassHeading2InputRegion.Height, 12); 
@@ -262,7 +260,6 @@ namespace VCCl2
                             // example. Handlers that match on the number depend on these exact
                             // pairs, not on row order.
                             dtaMainClick.Rows.Add(recECUParent.X + recECUInputRegion0.X, recECUParent.Y + recECUInputRegion0.Y, recECUInputRegion0.Width, recECUInputRegion0.Height, 51); 
-                            // This row uses region number 17.
                             dtaMainClick.Rows.Add(recECUParent.X + recECUInputRegion1.X, recECUParent.Y + recECUInputRegion1.Y, recECUInputRegion1.Width, recECUInputRegion1.Height, 17); 
                             dtaMainClick.Rows.Add(recECUParent.X + recECUInputRegion2.X, recECUParent.Y + recECUInputRegion2.Y, recECUInputRegion2.Width, recECUInputRegion2.Height, 19); 
                             dtaMainClick.Rows.Add(recECUParent.X + recECUInputRegion3.X, recECUParent.Y + recECUInputRegion3.Y, recECUInputRegion3.Width, recECUInputRegion3.Height, 20); 
