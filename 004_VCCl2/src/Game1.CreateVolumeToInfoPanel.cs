@@ -237,6 +237,8 @@ namespace VCCl2
         recEnvironmentalLightingCheck = new Rectangle(recEnvironmentalLightingPanel.X + 61, recEnvironmentalLightingPanel.Y + 26, 48, 38);
 
         recEnvironmentalLightingDuskDawnKnob = new Rectangle(Convert.ToInt32(recEnvironmentalLightingPanel.X + 26 + ((GlobalVariables.dblEnvironmentalLightingDuskDawn / 255) * 400)), recEnvironmentalLightingPanel.Y + 114, 56, 44);
+        recEnvironmentalLightingDayKnob = new Rectangle(Convert.ToInt32(recEnvironmentalLightingPanel.X + 26 + ((GlobalVariables.dblEnvironmentalLightingDay / 255) * 400)), recEnvironmentalLightingPanel.Y + 214, 56, 44);
+        recEnvironmentalLightingNightKnob = new Rectangle(Convert.ToInt32(recEnvironmentalLightingPanel.X + 26 + ((GlobalVariables.dblEnvironmentalLightingNight / 255) * 400)), recEnvironmentalLightingPanel.Y + 314, 56, 44);
 
         // Clear the touch rows and rebuild them in the same order as in create, so each row index
         // keeps its meaning.

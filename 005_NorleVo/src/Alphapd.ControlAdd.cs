@@ -385,10 +385,10 @@ namespace NorleVo
                                      _intPanelID + "|ControlID = " + _intControlID + Environment.NewLine;
             // Refreshes the ordered rows and the name list so they include the new control. The
             // property is then set to the new ID explicitly, instead of relying on the first
-            // selected row found there.
+            // selected row found there, with the flag raised so it reloads the name and size boxes.
             GetCurrentControls();
-            ControlIDProperty = _intControlID;
             bolDetailSizeCommitChange = true;
+            ControlIDProperty = _intControlID;
             GlobalVariables.strLog = GlobalVariables.strLog + DateTime.Now +
                                      "  [INFO] [390] Control add.  ControlIDProperty = " + intControlIDProperty +
                                      "|bolDetailSizeCommitChange = " + bolDetailSizeCommitChange + Environment.NewLine;

@@ -237,6 +237,7 @@ namespace VCC.Tests
         public void PlacesAControlWithAddOrByDragOntoTheSurfaceOnceOnAPanel()
         {
             Add(13);
+            Pick("Ammeter");
             var atr = Field<AdvTree>(frm, "atrControlList");
             atr.SelectedNode = atr.Nodes.Cast<Node>().Single(n => (int)n.Tag == 14);
             Point ptDrop = frm.picSurface.PointToScreen(new Point(120, 60));
@@ -244,6 +245,7 @@ namespace VCC.Tests
             Call(frm, "picSurface_DragOver", frm.picSurface, drag);
             Assert.Equal(DragDropEffects.Copy, drag.Effect);
             Call(frm, "picSurface_DragDrop", frm.picSurface, drag);
+            Assert.Equal("Voltmeter", Field<ComboBoxEx>(frm, "cboDetailName").Text);
             Add(13);
 
             Assert.Equal("Duplicate control ('Ammeter') detected.  Only one instance of a control may be present in each panel.", MessageBoxEx.LastText);

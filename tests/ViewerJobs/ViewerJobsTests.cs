@@ -267,10 +267,16 @@ namespace VCC.Tests
         {
             using (ViewerJobsRig rig = new ViewerJobsRig(ViewerJobsRig.Sample))
             {
+                rig.Click("aryMenuClick", 0);
+                rig.Click("aryOptionPanelRec", 6);
                 rig.Alpha.ClientSize = new System.Drawing.Size(1200, 900);
                 rig.Tick();
 
                 Assert.Equal(new XRect(0, 0, 1200, 900), rig.Get<XRect>("recScreenSize"));
+                // The open lighting panel's knobs are drawn on its moved rows in this very frame.
+                XRect recLighting = rig.Get<XRect>("recEnvironmentalLightingPanel");
+                Assert.Equal(recLighting.Y + 214, rig.Get<XRect>("recEnvironmentalLightingDayKnob").Y);
+                Assert.Equal(recLighting.Y + 314, rig.Get<XRect>("recEnvironmentalLightingNightKnob").Y);
                 Assert.Equal(900 - 50, ((XRect)rig.Get<ArrayList>("aryMenuClick")[0]).Y);
                 XRect recOption = rig.Get<XRect>("recOptionPanel");
                 Assert.Equal((1200 - recOption.Width) / 2, recOption.X);
